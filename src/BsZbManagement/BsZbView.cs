@@ -6,8 +6,6 @@ using System.Collections;
 using System.Data.OleDb;
 using AppFrameCommon;
 using Microsoft.Practices.ObjectBuilder;
-using ManageCommon;
-using ManageCommon.FaultManagement;
 using AssessmentModule.ManageDataService;
 using AssessmentModule.CommonUtility;
 using AssessmentModule.BsJxMbManagement;

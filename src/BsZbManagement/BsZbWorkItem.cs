@@ -1,7 +1,6 @@
 using System;
 
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using AppFrameCommon;
 using AssessmentModule.ManageDataService;
 using Microsoft.Practices.ObjectBuilder;
-using Excel = Microsoft.Office.Interop.Excel;	
 using AssessmentModule.TjfxManagement;
 
 namespace AssessmentModule.BszcManagement

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.UIElements;
 
 namespace AssessmentModule.TjfxManagement
 {

@@ -8,7 +8,6 @@ using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using SMSModule;
 namespace AssessmentModule.TjfxManagement
 {
     public partial class TjfxView : TitledSmartPart 

@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Starts the services that the modules use, on this machine only, and leaves them running:
+# MariaDB on 127.0.0.1:3406 with its data in .run/ and db/schema.sql loaded, and the FTP server
+# for DocUp. Safe to run again: what is already running is left as it is.
+set -euo pipefail
+cd "$(dirname "$0")"
+RUN="$PWD/.run"
+mkdir -p "$RUN"
+SOCK="$RUN/mysql.sock"
+
+if ! mariadb-admin --socket="$SOCK" -uroot ping >/dev/null 2>&1; then
+  if [ ! -d "$RUN/mysql/mysql" ]; then
+    mariadb-install-db --user=root --datadir="$RUN/mysql" --lower-case-table-names=1 >"$RUN/install-db.log" 2>&1
+  fi
+  (mariadbd --no-defaults --user=root --datadir="$RUN/mysql" --socket="$SOCK" --port=3406 \
+     --bind-address=127.0.0.1 --lower-case-table-names=1 --character-set-server=utf8mb4 \
+     --pid-file="$RUN/mysql.pid" >"$RUN/mariadb.log" 2>&1 &)
+  for _ in $(seq 60); do
+    mariadb-admin --socket="$SOCK" -uroot ping >/dev/null 2>&1 && break
+    sleep 0.5
+  done
+fi
+mariadb --socket="$SOCK" -uroot < db/schema.sql
+mariadb --socket="$SOCK" -uroot -e "CREATE USER IF NOT EXISTS 'assess'@'127.0.0.1' IDENTIFIED BY 'assess';
+  GRANT ALL ON AssessmentData.* TO 'assess'@'127.0.0.1'; GRANT ALL ON ManagementData.* TO 'assess'@'127.0.0.1';"
+echo "MariaDB ready on 127.0.0.1:3406"

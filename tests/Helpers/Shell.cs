@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppFrameCommon;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.WinForms;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace AssessmentModule.Tests.Helpers
+{
+    /// <summary>Opens modules as the shell does: a root WorkItem with a shown mainWorkspace and the signed-in user.</summary>
+    public sealed class Shell : IDisposable
+    {
+        public readonly WorkItem Root = new WorkItem();
+        public readonly TabWorkspace Workspace = new TabWorkspace();
+        private readonly Form form = new Form();
+
+        public Shell(string depId = "T01", string depName = "测试部", string logonName = "tester", string lastName = "测试员")
+        {
+            Workspace.Dock = DockStyle.Fill;
+            form.Controls.Add(Workspace);
+            form.Show();
+            Root.Workspaces.Add(Workspace, "mainWorkspace");
+            Root.State["logonName"] = logonName;
+            Root.State["lastName"] = lastName;
+            Root.State["UserDepID"] = depId;
+            Root.State["UserDepName"] = depName;
+        }
+
+        public T Open<T>(IShowInShell module) where T : Control
+        {
+            module.Show(Root);
+            Application.DoEvents();
+            return Views<T>().Last();
+        }
+
+        public IEnumerable<T> Views<T>() where T : Control
+        {
+            return Workspace.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<T>());
+        }
+
+        public void Dispose() { form.Dispose(); }
+
+        /// <summary>A private field of a view, such as one of its controls.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Calls a private method of a view, such as a click handler.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).Invoke(owner, args);
+        }
+    }
+
+    /// <summary>Runs SQL for the tests' own rows.</summary>
+    public static class Sql
+    {
+        public static void Exec(string database, params string[] statements)
+        {
+            Database db = DatabaseFactory.CreateDatabase(database);
+            foreach (string statement in statements) db.ExecuteNonQuery(db.GetSqlStringCommand(statement));
+        }
+
+        public static DataTable Query(string database, string sql)
+        {
+            Database db = DatabaseFactory.CreateDatabase(database);
+            return db.ExecuteDataSet(db.GetSqlStringCommand(sql)).Tables[0];
+        }
+    }
+
+    /// <summary>Answers the message boxes shown while an action runs, and records their texts.</summary>
+    public static class Dialogs
+    {
+        public static List<string> Answer(Action action, params DialogResult[] answers)
+        {
+            List<string> texts = new List<string>();
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}
