@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the services that the modules use, on this machine only, and leaves them running:
 # MariaDB on 127.0.0.1:3406 with its data in .run/ and db/schema.sql loaded, and the FTP server
-# for DocUp. Safe to run again: what is already running is left as it is.
+# for DocUp on 127.0.0.1:2121 with its root in .run/ftp. Safe to run again: what is already running is left as it is.
 set -euo pipefail
 cd "$(dirname "$0")"
 RUN="$PWD/.run"
@@ -24,3 +24,12 @@ mariadb --socket="$SOCK" -uroot < db/schema.sql
 mariadb --socket="$SOCK" -uroot -e "CREATE USER IF NOT EXISTS 'assess'@'127.0.0.1' IDENTIFIED BY 'assess';
   GRANT ALL ON AssessmentData.* TO 'assess'@'127.0.0.1'; GRANT ALL ON ManagementData.* TO 'assess'@'127.0.0.1';"
 echo "MariaDB ready on 127.0.0.1:3406"
+
+# FTP for DocUp's documents: the user and password that the code holds, a writable root holding khdoc.
+mkdir -p "$RUN/ftp/khdoc"
+if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
+  (/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$RUN/ftp" -u FTP_USER -P FTP_PASSWORD >"$RUN/ftp.log" 2>&1 &)
+  for _ in $(seq 40); do (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null && break; sleep 0.25; done
+  (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null || { cat "$RUN/ftp.log"; exit 1; }
+fi
+echo "FTP ready on 127.0.0.1:2121"

@@ -108,8 +108,8 @@ namespace AssessmentModule.DocUpManagement
                 {
                     string fileNamePath = thisDialog.FileName;
 
-                    char[] delimiterChars = { '\\' };
-                    // The part after the last backslash is the bare file name, for example
+                    char[] delimiterChars = { '\\', '/' };
+                    // The part after the last separator is the bare file name, for example
                     // "D:\\a\\2024年03月X.xls" gives "2024年03月X.xls".
                     string[] words = fileNamePath.Split(delimiterChars);
                     string fileName = "";
@@ -171,10 +171,10 @@ namespace AssessmentModule.DocUpManagement
 
         private bool upLoadFile(string fileNamePath)
         {
-            string ftpURL = "ftp://192.168.31.34/khdoc";
+            string ftpURL = System.Configuration.ConfigurationManager.AppSettings["ftpURL"];
             string ftpName = "FTP_USER";
             string ftpPass = "FTP_PASSWORD";
-            char[] delimiterChars = { '\\' };
+            char[] delimiterChars = { '\\', '/' };
             string[] words = fileNamePath.Split(delimiterChars);
             string fileName = "";
             if (words.Length >= 1)
@@ -282,7 +282,7 @@ namespace AssessmentModule.DocUpManagement
 
         private void dgvDocUpView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            string fileNamePath = "ftp://192.168.31.34/khdoc/";
+            string fileNamePath = System.Configuration.ConfigurationManager.AppSettings["ftpURL"] + "/";
             // The remote path is built from the row's file name, and the segment after the last
             // slash is taken back as the name.
             fileNamePath += dgvDocUpView.Rows[e.RowIndex].Cells["C_DocName"].Value.ToString();
@@ -429,7 +429,7 @@ namespace AssessmentModule.DocUpManagement
                 // FileInfo.Name drops any directory part, so only the bare name is sent to the
                 // server.
                 FileInfo fi = new FileInfo(fileName);
-                string ftpFilepath = "ftp://192.168.31.34/khdoc/" + fi.Name;
+                string ftpFilepath = System.Configuration.ConfigurationManager.AppSettings["ftpURL"] + "/" + fi.Name;
                 // Connect replaces the shared reqFTP field, which the lines below then set up and
                 // send.
                 Connect(ftpFilepath);

@@ -73,20 +73,44 @@ namespace AssessmentModule.Tests.Helpers
         }
     }
 
-    /// <summary>Answers the message boxes shown while an action runs, and records their texts.</summary>
+    /// <summary>
+    /// Answers the dialogs shown while an action runs, in the order they appear: a message box takes
+    /// the next answer if it is a DialogResult (else OK) and its text is recorded; a file or folder
+    /// dialog takes the next answer, a path.
+    /// </summary>
     public static class Dialogs
     {
-        public static List<string> Answer(Action action, params DialogResult[] answers)
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static List<string> Answer(Action action, params object[] answers)
         {
             List<string> texts = new List<string>();
-            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            Queue<object> queue = new Queue<object>(answers);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                    if (box.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                        box.DialogResult = queue.Count > 0 && queue.Peek() is DialogResult ? (DialogResult)queue.Dequeue() : DialogResult.OK;
+                    }
+                    else if (box.GetType().Name == "DialogForm")
+                    {
+                        object dialog = box.GetType().GetField("owner", Private).GetValue(box);
+                        string path = (string)queue.Dequeue();
+                        if (dialog is FileDialog)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
+                            ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                        }
+                        else
+                        {
+                            typeof(FolderBrowserDialog).GetField("selectedPath", Private).SetValue(dialog, path);
+                            box.DialogResult = DialogResult.OK;
+                        }
+                    }
                 }
             };
             timer.Start();
