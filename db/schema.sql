@@ -161,3 +161,43 @@ CREATE OR REPLACE VIEW V_Bszbpf AS
   FROM T_KHGL_KHMBJLB m
   JOIN T_KHGL_BSKHCJJLB c ON c.C_MbId = m.C_MbId
   LEFT JOIN T_KHGL_KHZBLXJLB t ON t.C_MbId = c.C_MbId AND t.C_ZBLXDM = c.C_ZBLXDM;
+
+-- 部门（btn_AddDepartment_Click 的目标表）
+CREATE TABLE IF NOT EXISTS T_Departments (
+  depID varchar(50) NOT NULL PRIMARY KEY,
+  depName varchar(100)
+);
+
+DELIMITER //
+
+-- 同步标准分：模板 mbid 的每个指标的标准分取自指标库，每个类型的标准总分为其下指标标准分之和
+CREATE OR REPLACE PROCEDURE sp_synBZFZ(IN mbid varchar(50))
+BEGIN
+  UPDATE T_KHGL_BSKHCJJLB c JOIN T_Zbkgl_BSZBKWH k ON k.C_ZBDM = c.C_ZBDM
+     SET c.C_BZFZ = k.C_BZFZ
+   WHERE c.C_MbId = mbid;
+  UPDATE T_KHGL_KHZBLXJLB t
+     SET t.C_LXBZFZ = (SELECT sum(c.C_BZFZ) FROM T_KHGL_BSKHCJJLB c
+                        WHERE c.C_MbId = mbid AND c.C_ZBDM LIKE concat(t.C_ZBLXDM, '%'))
+   WHERE t.C_MbId = mbid;
+END //
+
+-- 复制模板：把模板 C_MbId 复制为该部室该期的新模板（未开始，成绩、评分人、日期清空）；
+-- 该部室已有同类型同年月的模板时不做任何事
+CREATE OR REPLACE PROCEDURE sp_CopyMode(IN reKhzq varchar(50), IN reYear int, IN reMonth int, IN reDepId varchar(50),
+                                        IN reDepName varchar(100), IN reLogonName varchar(50), IN C_MbId varchar(50))
+BEGIN
+  DECLARE sourceId varchar(50) DEFAULT C_MbId;
+  DECLARE newId varchar(50) DEFAULT uuid();
+  IF NOT EXISTS (SELECT 1 FROM T_KHGL_KHMBJLB m
+                  WHERE m.DepId = reDepId AND m.C_KHZQ = reKhzq AND m.C_Year = reYear AND m.C_Month = reMonth) THEN
+    INSERT INTO T_KHGL_KHMBJLB (C_MbId, DepId, DepName, C_KHZQ, C_Year, C_Month, C_ControlFlag, C_MbValue, C_LogonName)
+      VALUES (newId, reDepId, reDepName, reKhzq, reYear, reMonth, 0, NULL, reLogonName);
+    INSERT INTO T_KHGL_KHZBLXJLB (C_MbId, C_ZBLXDM, C_ZBLXMC, C_ZBLXQZ, C_LXBZFZ)
+      SELECT newId, t.C_ZBLXDM, t.C_ZBLXMC, t.C_ZBLXQZ, t.C_LXBZFZ FROM T_KHGL_KHZBLXJLB t WHERE t.C_MbId = sourceId;
+    INSERT INTO T_KHGL_BSKHCJJLB (C_MbId, C_ZBDM, C_ZBLXDM, C_ZBMC, C_BZFZ, C_KHBZ, C_PFBF, C_BZ)
+      SELECT newId, c.C_ZBDM, c.C_ZBLXDM, c.C_ZBMC, c.C_BZFZ, c.C_KHBZ, c.C_PFBF, c.C_BZ FROM T_KHGL_BSKHCJJLB c WHERE c.C_MbId = sourceId;
+  END IF;
+END //
+
+DELIMITER ;
