@@ -388,7 +388,7 @@ namespace AssessmentModule.BszcManagement
             this.LblInfo = new System.Windows.Forms.ToolStripLabel();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.LblScoreInfo = new System.Windows.Forms.Label();
-            this.rowMergeView1 = new AssessmentModule.TjfxManagement.RowMergeView();
+            this.rowMergeView1 = new AssessmentModule.RowMergeView();
             this.C_MbId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_ZBLXDM = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.C_ZBDM = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -709,7 +709,7 @@ namespace AssessmentModule.BszcManagement
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripLabel toolStripLabel3;
         private System.Windows.Forms.ToolStripComboBox cmbKhzq;
-        private AssessmentModule.TjfxManagement.RowMergeView rowMergeView1;
+        private AssessmentModule.RowMergeView rowMergeView1;
         private System.Windows.Forms.ToolStripButton btnOutput;
         private System.Windows.Forms.ToolStripButton btnFinish;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
