@@ -153,11 +153,14 @@ CREATE TABLE IF NOT EXISTS T_KHGL_BSKHZBMB (
   PRIMARY KEY (C_ZBLXDM, C_ZBDM)
 );
 
--- 部室指标评分：模板、类型与指标
+-- 部室指标评分：模板、类型与指标。TjfxView（部室考核表）按位置加一行总分：前五列为文字，
+-- 第 10 列（从 0 起）为实得分 C_KHFZ，第 16 列为指标名称 C_ZBMC，共 30 列
 CREATE OR REPLACE VIEW V_Bszbpf AS
-  SELECT m.DepId, m.DepName, m.C_KHZQ, m.C_Year, m.C_Month, m.C_MbId, m.C_ControlFlag, m.C_MbValue,
-         c.C_ZBLXDM, t.C_ZBLXMC, c.C_ZBDM, c.C_ZBMC, c.C_BZFZ, c.C_KHBZ, c.C_PFBF,
-         c.C_ZPFZ, c.C_ZPR, c.D_ZPSJ, c.C_XNSHFZ, c.C_XNSHR, c.D_XNSHSJ, c.C_KHFZ, c.C_BZ
+  SELECT m.C_MbId, m.DepId, m.DepName, m.C_KHZQ, c.C_ZBLXDM,
+         m.C_Year, m.C_Month, m.C_ControlFlag, m.C_MbValue, c.C_BZFZ,
+         c.C_KHFZ, c.C_ZPFZ, c.C_XNSHFZ, c.C_BZDF, c.D_ZPSJ, c.D_XNSHSJ,
+         c.C_ZBMC, c.C_ZBDM, t.C_ZBLXMC, c.C_KHBZ, c.C_PFBF, c.C_ZPR, c.C_XNSHR, c.C_BZ,
+         t.C_ZBLXQZ, t.C_LXBZFZ, t.C_LXBZDF, t.C_LXSJZF, t.C_LXSJDF, m.C_LogonName
   FROM T_KHGL_KHMBJLB m
   JOIN T_KHGL_BSKHCJJLB c ON c.C_MbId = m.C_MbId
   LEFT JOIN T_KHGL_KHZBLXJLB t ON t.C_MbId = c.C_MbId AND t.C_ZBLXDM = c.C_ZBLXDM;

@@ -11,6 +11,12 @@ namespace AssessmentModule.Tests.Helpers
             return grid.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(r.Cells[column].Value)).ToArray();
         }
 
+        /// <summary>The values of the column bound to a data property.</summary>
+        public static string[] Bound(DataGridView grid, string dataPropertyName)
+        {
+            return Column(grid, grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == dataPropertyName).Name);
+        }
+
         public static DataGridViewRow Row(DataGridView grid, string column, string value)
         {
             return grid.Rows.Cast<DataGridViewRow>().First(r => System.Convert.ToString(r.Cells[column].Value) == value);
@@ -19,13 +25,20 @@ namespace AssessmentModule.Tests.Helpers
         /// <summary>Whether anything but the cell's background colour is painted inside the cell (its borders left out).</summary>
         public static bool ShowsText(DataGridView grid, string column, int row)
         {
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            cell.Inflate(-2, -2);
+            return Painted(grid, cell);
+        }
+
+        /// <summary>Whether the area of the grid holds more than one colour.</summary>
+        public static bool Painted(DataGridView grid, Rectangle area)
+        {
             using (Bitmap image = new Bitmap(grid.Width, grid.Height))
             {
                 grid.DrawToBitmap(image, new Rectangle(0, 0, grid.Width, grid.Height));
-                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
-                Color back = image.GetPixel(cell.Right - 3, cell.Bottom - 3);
-                for (int x = cell.Left + 2; x < cell.Right - 2; x++)
-                    for (int y = cell.Top + 2; y < cell.Bottom - 2; y++)
+                Color back = image.GetPixel(area.Right - 1, area.Bottom - 1);
+                for (int x = area.Left; x < area.Right; x++)
+                    for (int y = area.Top; y < area.Bottom; y++)
                         if (image.GetPixel(x, y) != back) return true;
                 return false;
             }
