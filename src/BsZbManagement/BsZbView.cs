@@ -878,6 +878,7 @@ namespace AssessmentModule.BsZbManagement
             if(tvZBLX.SelectedNode != null)
                 sssFullPath = tvZBLX.SelectedNode.FullPath;
             tvZBLX.Nodes.Clear();
+            tvZBLX.SelectedNode = null;   //Mono 的 Clear 不清除选中节点
             for (int i = 0; i < dtKH.Rows.Count; i++)
             {
                 TreeNode n2 = new TreeNode();
@@ -951,6 +952,7 @@ namespace AssessmentModule.BsZbManagement
             if (tv.SelectedNode != null)
                 sssFullPath = tv.SelectedNode.FullPath;
             tv.Nodes.Clear();
+            tv.SelectedNode = null;   //Mono 的 Clear 不清除选中节点
             for (int i = 0; i < dtKH.Rows.Count; i++)
             {
                 TreeNode n2 = new TreeNode();

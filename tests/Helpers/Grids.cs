@@ -8,13 +8,23 @@ namespace AssessmentModule.Tests.Helpers
     {
         public static string[] Column(DataGridView grid, string column)
         {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(r.Cells[column].Value)).ToArray();
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => System.Convert.ToString(r.Cells[column].Value)).ToArray();
         }
 
         /// <summary>The values of the column bound to a data property.</summary>
         public static string[] Bound(DataGridView grid, string dataPropertyName)
         {
             return Column(grid, grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == dataPropertyName).Name);
+        }
+
+        /// <summary>Types a value into a cell as the user does, and commits the row as leaving it does.</summary>
+        public static void Type(DataGridView grid, DataGridViewRow row, string column, string value)
+        {
+            grid.CurrentCell = row.Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = value;
+            grid.EndEdit();
+            grid.BindingContext[grid.DataSource].EndCurrentEdit();
         }
 
         public static DataGridViewRow Row(DataGridView grid, string column, string value)

@@ -76,7 +76,8 @@ namespace AssessmentModule.Tests.Helpers
     /// <summary>
     /// Answers the dialogs shown while an action runs, in the order they appear: a message box takes
     /// the next answer if it is a DialogResult (else OK) and its text is recorded; a file or folder
-    /// dialog takes the next answer, a path.
+    /// dialog takes the next answer, a path; any other modal form is handed to the next answer, an
+    /// Action&lt;Form&gt; that fills it in and closes it.
     /// </summary>
     public static class Dialogs
     {
@@ -86,6 +87,7 @@ namespace AssessmentModule.Tests.Helpers
         {
             List<string> texts = new List<string>();
             Queue<object> queue = new Queue<object>(answers);
+            HashSet<Form> handled = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -110,6 +112,10 @@ namespace AssessmentModule.Tests.Helpers
                             typeof(FolderBrowserDialog).GetField("selectedPath", Private).SetValue(dialog, path);
                             box.DialogResult = DialogResult.OK;
                         }
+                    }
+                    else if (box.Modal && queue.Count > 0 && queue.Peek() is Action<Form> && handled.Add(box))
+                    {
+                        ((Action<Form>)queue.Dequeue())(box);
                     }
                 }
             };
