@@ -147,7 +147,7 @@ namespace AssessmentModule.Tests
         [Fact]
         public void SynchronisingTakesTheLibrarysStandardScoresAndTypeTotals()
         {
-            Sql.Exec("AssessmentData", "delete from T_Zbkgl_BSZBKWH where C_ZBDM in ('010101','010201')",
+            Sql.Exec("AssessmentData", "delete from T_Zbkgl_BSZBKWH where C_ZBDM in ('010101','010102','010201')",
                 "insert into T_Zbkgl_BSZBKWH (C_ZBDM,C_ZBMC,C_ZBLXDM,C_BZFZ) values ('010101','指标一','0101',12),('010201','指标三','0102',25)");
             BsmbTools.sp_exec(a);
             Assert.Equal(12, Templates.Indicator(a, "C_BZFZ", "010101"));

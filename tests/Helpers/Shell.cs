@@ -20,6 +20,7 @@ namespace AssessmentModule.Tests.Helpers
 
         public Shell(string depId = "T01", string depName = "测试部", string logonName = "tester", string lastName = "测试员")
         {
+            form.Size = new System.Drawing.Size(1200, 800);
             Workspace.Dock = DockStyle.Fill;
             form.Controls.Add(Workspace);
             form.Show();
@@ -87,7 +88,7 @@ namespace AssessmentModule.Tests.Helpers
         {
             List<string> texts = new List<string>();
             Queue<object> queue = new Queue<object>(answers);
-            HashSet<Form> handled = new HashSet<Form>();
+            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
