@@ -23,24 +23,7 @@ namespace AssessmentModule.Tests
             Templates.ClearYear(Year);
             a = Templates.Add("S01", "测试一部", Year, 1, 3);
             b = Templates.Add("S02", "测试二部", Year, 1, 3);
-            Templates.Score(a, "010101", "8", "6");
-            Templates.Score(a, "010102", "9", "null");
-            Templates.Score(a, "020101", "10", "null");
-            Templates.Score(b, "010101", "10", "null");
-            Templates.Score(b, "010102", "10", "null");
-            Templates.Score(b, "010201", "20", "null");
-        }
-
-        /// <summary>The chain that BszcView and BsxnshView run on a template when its scores are saved.</summary>
-        private static void Chain(string mbid)
-        {
-            CountShareValue.CountStandardValue(mbid);
-            CountShareValue.CountStandardValue2(mbid);
-            CountShareValue.CountRealValueAll(mbid);
-            CountShareValue.CountRealValue(mbid);
-            CountShareValue.CountRealValue2(mbid);
-            CountShareValue.CountBigTypeRealValue(mbid);
-            CountShareValue.CountProRealValue(mbid);
+            Templates.ScoreExample(a, b);
         }
 
         [Fact]
@@ -160,7 +143,7 @@ namespace AssessmentModule.Tests
         [Fact]
         public void CopyingATemplateMakesAClearedOneForThePeriodOnce()
         {
-            Chain(a);
+            Templates.Chain(a);
             BsmbTools.sp_exec2(Templates.Khzq, Year, 2, "S01", "测试一部", "tester", a);
             BsmbTools.sp_exec2(Templates.Khzq, Year, 2, "S01", "测试一部", "tester", a);
             DataTable copies = Sql.Query("AssessmentData", "select * from T_KHGL_KHMBJLB where DepId='S01' and C_Year=" + Year + " and C_Month=2");
@@ -175,7 +158,7 @@ namespace AssessmentModule.Tests
         [Fact]
         public void TheScoringChainComputesATemplatesTypeAndIndicatorScores()
         {
-            Chain(a);
+            Templates.Chain(a);
             Assert.Equal(6, Templates.Indicator(a, "C_BZDF", "010101"));   // the review score wins
             Assert.Equal(9, Templates.Indicator(a, "C_BZDF", "010102"));   // else the self-score
             Assert.Equal(0, Templates.Indicator(a, "C_BZDF", "010201"));   // else 0
@@ -194,8 +177,8 @@ namespace AssessmentModule.Tests
         [Fact]
         public void ShareValueGivesEachTemplateTheOthersOwnScoreAndTheTotalFollows()
         {
-            Chain(a);
-            Chain(b);
+            Templates.Chain(a);
+            Templates.Chain(b);
             CountShareValue.ShareValue(Templates.Khzq, Year.ToString(), "1");
             // S01 gets S02's own score 80 scaled by (100-80)/80, S02 gets S01's 36 so scaled
             Assert.Equal(20, Templates.Type(a, "C_LXSJDF", "02"), 6);
@@ -208,8 +191,8 @@ namespace AssessmentModule.Tests
         [Fact]
         public void AllValueRecomputesEveryTemplateOfThePeriod()
         {
-            Chain(a);
-            Chain(b);
+            Templates.Chain(a);
+            Templates.Chain(b);
             Templates.Score(a, "010102", "9", "5");
             CountShareValue.AllValue(Templates.Khzq, Year.ToString(), "1");
             Assert.Equal(12, Templates.Indicator(a, "C_KHFZ", "010102"), 6);
@@ -236,8 +219,8 @@ namespace AssessmentModule.Tests
         [Fact]
         public void MonthlyReportGivesEachDepartmentsTypeScores()
         {
-            Chain(a);
-            Chain(b);
+            Templates.Chain(a);
+            Templates.Chain(b);
             DataTable report = Analysis.信息中心月度考核统计(Templates.Khzq, Year.ToString(), "1").Tables[0];
             Assert.Equal(new[] { "测试一部", "测试二部" }, report.Rows.Cast<DataRow>().Select(r => (string)r["depname"]));
             Assert.Equal(20, Convert.ToDouble(report.Rows[0]["经营管理标准分"]));
@@ -249,7 +232,7 @@ namespace AssessmentModule.Tests
         [Fact]
         public void DepartmentYearReportListsOnlyFinishedMonths()
         {
-            Chain(a);
+            Templates.Chain(a);
             Templates.Add("S01", "测试一部", Year, 2, 3);
             Sql.Exec("AssessmentData", "update T_KHGL_KHMBJLB set C_ControlFlag=4 where C_MbId='" + a + "'");
             DataTable report = Analysis.部室一年每考核成绩统计(Templates.Khzq, Year.ToString(), "S01").Tables[0];

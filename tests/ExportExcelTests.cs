@@ -26,13 +26,7 @@ namespace AssessmentModule.Tests
             Templates.Score(a, "020101", "10", "null");
             Templates.Score(b, "010101", "10", "null");
             Sql.Exec("AssessmentData", "update T_KHGL_BSKHCJJLB set D_ZPSJ='2032-02-03' where C_MbId='" + a + "'");
-            CountShareValue.CountStandardValue(a);
-            CountShareValue.CountStandardValue2(a);
-            CountShareValue.CountRealValueAll(a);
-            CountShareValue.CountRealValue(a);
-            CountShareValue.CountRealValue2(a);
-            CountShareValue.CountBigTypeRealValue(a);
-            CountShareValue.CountProRealValue(a);
+            Templates.Chain(a);
         }
 
         [Fact]

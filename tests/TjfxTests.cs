@@ -30,22 +30,9 @@ namespace AssessmentModule.Tests
             for (int month = 1; month <= 2; month++)
             {
                 string a = Templates.Add("S01", "测试一部", Year, month, 4), b = Templates.Add("S02", "测试二部", Year, month, 4);
-                Templates.Score(a, "010101", "8", "6");
-                Templates.Score(a, "010102", "9", "null");
-                Templates.Score(a, "020101", "10", "null");
-                Templates.Score(b, "010101", "10", "null");
-                Templates.Score(b, "010102", "10", "null");
-                Templates.Score(b, "010201", "20", "null");
-                foreach (string mbid in new[] { a, b })
-                {
-                    CountShareValue.CountStandardValue(mbid);
-                    CountShareValue.CountStandardValue2(mbid);
-                    CountShareValue.CountRealValueAll(mbid);
-                    CountShareValue.CountRealValue(mbid);
-                    CountShareValue.CountRealValue2(mbid);
-                    CountShareValue.CountBigTypeRealValue(mbid);
-                    CountShareValue.CountProRealValue(mbid);
-                }
+                Templates.ScoreExample(a, b);
+                Templates.Chain(a);
+                Templates.Chain(b);
                 CountShareValue.AllValue(Templates.Khzq, Year.ToString(), month.ToString());
             }
             view = shell.Open<TjfxView>(new RunWorkItem());

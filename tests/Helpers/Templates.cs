@@ -57,6 +57,32 @@ namespace AssessmentModule.Tests.Helpers
                 " where C_MbId='" + mbid + "' and C_ZBDM='" + zbdm + "'");
         }
 
+        /// <summary>
+        /// The example scores: a's 010101 self 8 and review 6, 010102 self 9 only, 020101 self 10;
+        /// b's 010101, 010102 and 010201 self 10, 10 and 20.
+        /// </summary>
+        public static void ScoreExample(string a, string b)
+        {
+            Score(a, "010101", "8", "6");
+            Score(a, "010102", "9", "null");
+            Score(a, "020101", "10", "null");
+            Score(b, "010101", "10", "null");
+            Score(b, "010102", "10", "null");
+            Score(b, "010201", "20", "null");
+        }
+
+        /// <summary>The chain that BszcView and BsxnshView run on a template when its scores are saved.</summary>
+        public static void Chain(string mbid)
+        {
+            AssessmentModule.ManageDataService.CountShareValue.CountStandardValue(mbid);
+            AssessmentModule.ManageDataService.CountShareValue.CountStandardValue2(mbid);
+            AssessmentModule.ManageDataService.CountShareValue.CountRealValueAll(mbid);
+            AssessmentModule.ManageDataService.CountShareValue.CountRealValue(mbid);
+            AssessmentModule.ManageDataService.CountShareValue.CountRealValue2(mbid);
+            AssessmentModule.ManageDataService.CountShareValue.CountBigTypeRealValue(mbid);
+            AssessmentModule.ManageDataService.CountShareValue.CountProRealValue(mbid);
+        }
+
         public static double Value(string sql)
         {
             return Convert.ToDouble(Sql.Query("AssessmentData", sql).Rows[0][0]);
