@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AssessmentModule.KhlcManagement;
-using AssessmentModule.ManageDataService;
 using AssessmentModule.Tests.Helpers;
 using Xunit;
 
@@ -63,14 +62,44 @@ namespace AssessmentModule.Tests
         }
 
         [Fact]
-        public void CountingFillsEachTemplatesScoresAndTotal()
+        public void ATemplateGoesThroughTheWholeAssessmentAndItsScoresAreComputed()
         {
-            Templates.ScoreExample(a, b);
-            Templates.Chain(a);
-            Templates.Chain(b);
+            // the current period, as the self-assessment and review screens open on it
+            DateTime now = DateTime.Now;
+            Templates.ClearYear(now.Year);
+            string s01 = Templates.Add("S01", "测试一部", now.Year, now.Month, 0), s02 = Templates.Add("S02", "测试二部", now.Year, now.Month, 0);
+            Pick(now.Year.ToString(), now.Month.ToString());
+            Click("btnStartSelf");
+
+            foreach (var self in new[] { Tuple.Create("S01", new[] { "010101", "8", "010102", "9", "020101", "10" }),
+                                         Tuple.Create("S02", new[] { "010101", "10", "010102", "10", "010201", "20" }) })
+            {
+                using (Shell own = new Shell(self.Item1, self.Item1))
+                {
+                    var bszc = own.Open<AssessmentModule.BszcManagement.BszcView>(new AssessmentModule.BszcManagement.RunWorkItem());
+                    DataGridView grid = Shell.Field<DataGridView>(bszc, "rowMergeView1");
+                    for (int i = 0; i < self.Item2.Length; i += 2)
+                        Grids.Row(grid, "C_ZBDM", self.Item2[i]).Cells["C_ZPFZ"].Value = self.Item2[i + 1];
+                    Dialogs.Answer(() => Shell.Field<ToolStripButton>(bszc, "btnFinish").PerformClick(), DialogResult.Yes);
+                }
+            }
+            Assert.Equal(new[] { 2.0, 2.0 }, new[] { Flag(s01), Flag(s02) });
+            Click("btnStartReview");
+
+            var review = shell.Open<AssessmentModule.BsxnshManagement.BsxnshView>(new AssessmentModule.BsxnshManagement.RunWorkItem());
+            ComboBox department = Shell.Field<ToolStripComboBox>(review, "cmbBs").ComboBox;
+            department.SelectedValue = "S01";
+            Grids.Row(Shell.Field<DataGridView>(review, "rowMergeView1"), "C_ZBDM", "010101").Cells["C_XNSHFZ"].Value = "6";
+            Dialogs.Answer(() => Shell.Field<ToolStripButton>(review, "btnSave").PerformClick());
+            Dialogs.Answer(() => Shell.Field<ToolStripButton>(review, "btnFinish").PerformClick(), DialogResult.Yes);
+            department.SelectedValue = "S02";
+            Dialogs.Answer(() => Shell.Field<ToolStripButton>(review, "btnFinish").PerformClick(), DialogResult.Yes);
+            Assert.Equal(new[] { 4.0, 4.0 }, new[] { Flag(s01), Flag(s02) });
+
             Click("btnCount");
+            // S01: own 36 (经营管理 48 * 15 / 20) and shared 20 from S02's own 80; S02: own 80 and shared 9
+            Assert.Equal(new[] { "审核结束", "审核结束" }, States);
             Assert.Equal(new[] { "56", "89" }, Grids.Column(Shell.Field<DataGridView>(view, "dgvMb"), "C_MbValue"));
-            Assert.Equal(9, Templates.Type(b, "C_LXSJDF", "02"), 6);
             Assert.Equal("成绩计算完成！", shell.Root.State["HintInfo"]);
         }
     }
