@@ -15,7 +15,7 @@ namespace AssessmentModule.Tests
 
         public KhlcTests()
         {
-            Sql.Exec("AssessmentData", "replace into T_Zbkgl_KHLXB values ('01','月度','')");
+            Sql.Exec("AssessmentData", "replace into T_Zbkgl_KHLXB values ('01','月度',''),('95','流程测试','')");
             Templates.Departments();
             Templates.ClearYear(2017);
             a = Templates.Add("S01", "测试一部", 2017, 1, 0);
@@ -64,10 +64,10 @@ namespace AssessmentModule.Tests
         [Fact]
         public void ATemplateGoesThroughTheWholeAssessmentAndItsScoresAreComputed()
         {
-            // the current period, as the self-assessment and review screens open on it
+            // the current period, as the self-assessment and review screens open on it, of an assessment type of its own
             DateTime now = DateTime.Now;
-            Templates.ClearYear(now.Year);
-            string s01 = Templates.Add("S01", "测试一部", now.Year, now.Month, 0), s02 = Templates.Add("S02", "测试二部", now.Year, now.Month, 0);
+            string s01 = Templates.Add("S01", "测试一部", now.Year, now.Month, 0, "流程测试"), s02 = Templates.Add("S02", "测试二部", now.Year, now.Month, 0, "流程测试");
+            Shell.Field<ToolStripComboBox>(view, "cmbKhzq").ComboBox.SelectedValue = "95";
             Pick(now.Year.ToString(), now.Month.ToString());
             Click("btnStartSelf");
 
@@ -77,6 +77,7 @@ namespace AssessmentModule.Tests
                 using (Shell own = new Shell(self.Item1, self.Item1))
                 {
                     var bszc = own.Open<AssessmentModule.BszcManagement.BszcView>(new AssessmentModule.BszcManagement.RunWorkItem());
+                    Shell.Field<ToolStripComboBox>(bszc, "cmbKhzq").ComboBox.SelectedValue = "95";
                     DataGridView grid = Shell.Field<DataGridView>(bszc, "rowMergeView1");
                     for (int i = 0; i < self.Item2.Length; i += 2)
                         Grids.Row(grid, "C_ZBDM", self.Item2[i]).Cells["C_ZPFZ"].Value = self.Item2[i + 1];
@@ -87,6 +88,7 @@ namespace AssessmentModule.Tests
             Click("btnStartReview");
 
             var review = shell.Open<AssessmentModule.BsxnshManagement.BsxnshView>(new AssessmentModule.BsxnshManagement.RunWorkItem());
+            Shell.Field<ToolStripComboBox>(review, "cmbKhzq").ComboBox.SelectedValue = "95";
             ComboBox department = Shell.Field<ToolStripComboBox>(review, "cmbBs").ComboBox;
             department.SelectedValue = "S01";
             Grids.Row(Shell.Field<DataGridView>(review, "rowMergeView1"), "C_ZBDM", "010101").Cells["C_XNSHFZ"].Value = "6";

@@ -37,13 +37,15 @@ namespace AssessmentModule.Tests.Helpers
                 "delete from T_KHGL_KHMBJLB where C_Year=" + year);
         }
 
-        /// <summary>Adds a department's template of a period, with its types and indicators; returns its id.</summary>
-        public static string Add(string depId, string depName, int year, int month, int flag)
+        /// <summary>Adds (anew) a department's template of a period, with its types and indicators; returns its id.</summary>
+        public static string Add(string depId, string depName, int year, int month, int flag, string khzq = Khzq)
         {
             string id = depId + "-" + year + "-" + month;
             Sql.Exec("AssessmentData",
+                "delete from T_KHGL_BSKHCJJLB where C_MbId='" + id + "'", "delete from T_KHGL_KHZBLXJLB where C_MbId='" + id + "'",
+                "delete from T_KHGL_KHMBJLB where C_MbId='" + id + "'",
                 "insert into T_KHGL_KHMBJLB (C_MbId,DepId,DepName,C_KHZQ,C_Year,C_Month,C_ControlFlag) values ('" + id + "','" + depId + "','" +
-                    depName + "','" + Khzq + "'," + year + "," + month + "," + flag + ")",
+                    depName + "','" + khzq + "'," + year + "," + month + "," + flag + ")",
                 "insert into T_KHGL_KHZBLXJLB (C_MbId,C_ZBLXDM,C_ZBLXMC,C_ZBLXQZ,C_LXBZFZ) values ('" + id + "'," +
                     string.Join("),('" + id + "',", Types) + ")",
                 "insert into T_KHGL_BSKHCJJLB (C_MbId,C_ZBDM,C_ZBLXDM,C_ZBMC,C_BZFZ) values ('" + id + "'," +
