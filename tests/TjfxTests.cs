@@ -23,7 +23,7 @@ namespace AssessmentModule.Tests
         public TjfxTests()
         {
             Sql.Exec("AssessmentData", "replace into T_Zbkgl_KHLXB values ('01','月度','')",
-                "replace into T_Zbkgl_BSZBLXWH (C_ZBLXDM,C_ZBLXMC,C_ActiveFlag) values ('0101','经营管理','1')",
+                "replace into T_Zbkgl_BSZBLXWH (C_ZBLXDM,C_ZBLXMC,C_ActiveFlag) values ('0101','经营管理','1'),('0102','计划与技术管理','1')",
                 "replace into T_Zbkgl_BSZBKWH (C_ZBDM,C_ZBMC,C_ZBLXDM,C_BZFZ) values ('010101','指标一','0101',10)");
             Templates.Departments();
             Templates.ClearYear(Year);

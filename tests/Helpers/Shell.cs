@@ -17,9 +17,14 @@ namespace AssessmentModule.Tests.Helpers
         public readonly WorkItem Root = new WorkItem();
         public readonly TabWorkspace Workspace = new TabWorkspace();
         private readonly Form form = new Form();
+        private readonly Timer guard = new Timer { Interval = 200 };
+        private readonly List<string> unexpected = new List<string>();
 
         public Shell(string depId = "T01", string depName = "测试部", string logonName = "tester", string lastName = "测试员")
         {
+            // a message box that no Dialogs.Answer expects is closed and fails the test, instead of waiting forever
+            guard.Tick += delegate { if (Dialogs.Active == 0) unexpected.AddRange(Dialogs.CloseMessageBoxes()); };
+            guard.Start();
             form.Size = new System.Drawing.Size(1200, 800);
             Workspace.Dock = DockStyle.Fill;
             form.Controls.Add(Workspace);
@@ -43,7 +48,13 @@ namespace AssessmentModule.Tests.Helpers
             return Workspace.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<T>());
         }
 
-        public void Dispose() { form.Dispose(); }
+        public void Dispose()
+        {
+            guard.Stop();
+            guard.Dispose();
+            form.Dispose();
+            if (unexpected.Count > 0) throw new InvalidOperationException("unexpected message: " + string.Join(" / ", unexpected));
+        }
 
         /// <summary>A private field of a view, such as one of its controls.</summary>
         public static T Field<T>(object owner, string name)
@@ -84,6 +95,21 @@ namespace AssessmentModule.Tests.Helpers
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
+        /// <summary>How many Answer calls are running.</summary>
+        public static int Active;
+
+        /// <summary>Closes the message boxes shown now, with OK, and returns their texts.</summary>
+        public static List<string> CloseMessageBoxes()
+        {
+            List<string> texts = new List<string>();
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                box.DialogResult = DialogResult.OK;
+            }
+            return texts;
+        }
+
         public static List<string> Answer(Action action, params object[] answers)
         {
             List<string> texts = new List<string>();
@@ -121,8 +147,9 @@ namespace AssessmentModule.Tests.Helpers
                 }
             };
             timer.Start();
+            Active++;
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { Active--; timer.Stop(); timer.Dispose(); }
             return texts;
         }
     }
