@@ -35,10 +35,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         private static string Converts(string sql)
         {
             Regex convert = new Regex(@"\bconvert\s*\(\s*(varchar|int)\s*,", RegexOptions.IgnoreCase);
+            string masked;
             Match match;
-            while ((match = convert.Match(Mask(sql))).Success)
+            while ((match = convert.Match(masked = Mask(sql))).Success)
             {
-                string masked = Mask(sql);
                 int depth = 1, end = match.Index + match.Length;
                 for (; end < sql.Length && depth > 0; end++)
                 {
