@@ -29,12 +29,9 @@ namespace Microsoft.Practices.CompositeUI
         public WorkItemCollection WorkItems { get { return workItems; } }
         public WorkspaceCollection Workspaces { get { return workspaces; } }
 
-        /// <summary>The active child of the parent; set by Activate.</summary>
-        public WorkItem ActiveWorkItem { get; private set; }
-
+        /// <summary>The shell stand-in shows every work item's view at once, so nothing follows which one is active.</summary>
         public void Activate()
         {
-            if (Parent != null) Parent.ActiveWorkItem = this;
         }
     }
 
@@ -56,8 +53,6 @@ namespace Microsoft.Practices.CompositeUI
             objects.Add(Guid.NewGuid().ToString(), item);
             return item;
         }
-
-        public void Add(object item, string id) { objects[id] = item; }
 
         public T Get<T>(string id)
         {
@@ -85,18 +80,13 @@ namespace Microsoft.Practices.CompositeUI
     public class WorkItemCollection
     {
         private readonly WorkItem owner;
-        private readonly List<WorkItem> children = new List<WorkItem>();
 
         internal WorkItemCollection(WorkItem owner) { this.owner = owner; }
 
         public T AddNew<T>() where T : WorkItem
         {
-            T child = (T)ManagedObjectCollection.BuildUp(typeof(T), owner);
-            children.Add(child);
-            return child;
+            return (T)ManagedObjectCollection.BuildUp(typeof(T), owner);
         }
-
-        public int Count { get { return children.Count; } }
     }
 
     /// <summary>Workspaces by name; a name not added here is looked up in the parent work items.</summary>
