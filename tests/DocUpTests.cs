@@ -88,6 +88,7 @@ namespace AssessmentModule.Tests
             var texts = Dialogs.Answer(() => Shell.Call(view, "btnUpFile_Click", null, EventArgs.Empty), LocalFile(name, "upload"));
             Assert.Equal(new[] { "上传附件:" + name + "成功!" }, texts);
             Assert.Equal("upload", Encoding.UTF8.GetString(Ftp.Get(name)));
+            Assert.Equal("upload", File.ReadAllText(Path.Combine("../../../../.run/ftp/khdoc", name)));   //服务器上的中文名
             Assert.Equal(new[] { name }, Listed(view));
         }
 
