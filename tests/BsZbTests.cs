@@ -10,7 +10,7 @@ namespace AssessmentModule.Tests
     /// <summary>
     /// 基本信息配置, opened as the shell opens it, on rows of its own: item 01, type 0195 with
     /// sub-types 019501 and 019502, indicators 01950101 and 01950102; item 96, grade band 96,
-    /// assessment type 96; departments Y1 to Y3.
+    /// assessment type 96; departments Y1 to Y5, of which Y1, Y2 and Y5 are listed in T_BS.
     /// </summary>
     public class BsZbTests : IDisposable
     {
@@ -32,9 +32,9 @@ namespace AssessmentModule.Tests
                 "insert into T_Zbkgl_BSZBKWH (C_ZBDM,C_ZBMC,C_ZBLXDM,C_BZFZ,C_ActiveFlag) values ('01950101','甲指标','019501',5,'1'),('01950201','乙指标','019502',6,'1')",
                 "insert into T_ZBKGL_JGFDB values ('96',60,70,'')",
                 "insert into T_Zbkgl_KHLXB values ('96','测试考核','')",
-                "insert into T_BS (DepId,DepName,DepOrder,C_ActiveFlag) values ('Y1','一部',801,'1'),('Y2','二部',802,'1')");
+                "insert into T_BS (DepId,DepName,DepOrder,C_ActiveFlag) values ('Y1','一部',801,'1'),('Y2','二部',802,'1'),('Y5','五部',805,'1')");
             Sql.Exec("ManagementData", "delete from Department where DepId like 'Y%'",
-                "insert into Department (DepId,DepName,DepOrder,coding) values ('Y1','一部',801,''),('Y2','二部',802,''),('Y3','三部',803,'c3')");
+                "insert into Department (DepId,DepName,DepOrder,coding) values ('Y1','一部',801,''),('Y2','二部',802,''),('Y3','三部',803,'c3'),('Y4','四部',804,''),('Y5','五部',805,'')");
             view = shell.Open<BsZbView>(new RunWorkItem());
         }
 
@@ -170,6 +170,17 @@ namespace AssessmentModule.Tests
         }
 
         [Fact]
+        public void EveryTabsSearchBoxesAreWideEnoughToTypeIn()
+        {
+            var boxes = new[] { "tbpZBK txtZBMC", "tbpZBLX txtZBLXDM", "tbpZBLX txtZBLXMC", "tbpKHXM txtKHXMMC", "tbpJGFD txtFDLevel", "tbpKHLX txtKHLXMC" };
+            foreach (string[] box in boxes.Select(b => b.Split(' ')))
+            {
+                Tab(box[0]);
+                Assert.True(Get<ToolStripTextBox>(box[1]).Width >= 80, box[1] + " is " + Get<ToolStripTextBox>(box[1]).Width + " wide");
+            }
+        }
+
+        [Fact]
         public void ItemsAreSearchedEditedSavedAndDeleted()
         {
             Tab("tbpKHXM");
@@ -232,15 +243,18 @@ namespace AssessmentModule.Tests
             Tab("tbpBSPZ");
             ListView source = Get<ListView>("lvSource"), target = Get<ListView>("lvObject");
             Item(source, "Y3").Checked = true;
+            Item(source, "Y4").Checked = true;
             Click("btnAddDept");
             Assert.Equal("三部 803 c3 1", One("select concat_ws(' ',DepName,DepOrder,coding,C_ActiveFlag) from T_BS where DepId='Y3'"));
-            Assert.Contains("Y3", target.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
+            Assert.Equal("Y3 Y4", One("select group_concat(DepId order by DepId separator ' ') from T_BS where DepId in ('Y3','Y4')"));
+            Assert.Contains("Y4", target.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
             Assert.Equal("部室配置保存成功！", Hint);
 
             Item(target, "Y1").Checked = true;
+            Item(target, "Y2").Checked = true;
             Click("btnDelDept");
-            Assert.Empty(Sql.Query("AssessmentData", "select * from T_BS where DepId='Y1'").Rows);
-            Assert.Contains("Y1", source.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
+            Assert.Empty(Sql.Query("AssessmentData", "select * from T_BS where DepId in ('Y1','Y2')").Rows);
+            Assert.Contains("Y2", source.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
         }
 
         [Fact]
@@ -259,6 +273,8 @@ namespace AssessmentModule.Tests
             Assert.Equal("801", One("select DepOrder from T_BS where DepId='Y2'"));
             Assert.Equal("802", One("select DepOrder from T_BS where DepId='Y1'"));
             Assert.True(Item(target, "Y2").Checked);
+            Click("btnDeptDown");   //下移一位，只一位
+            Assert.Equal("801 802 805", One("select group_concat(DepOrder order by DepId separator ' ') from T_BS where DepId like 'Y%'"));
             target.Items.Cast<ListViewItem>().ToList().ForEach(i => i.Checked = false);
             target.Items[0].Checked = true;
             Click("btnDeptUp");

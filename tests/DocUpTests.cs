@@ -66,6 +66,8 @@ namespace AssessmentModule.Tests
             DocUpView view = Open();
             Assert.Equal("部室考核材料管理", shell.Workspace.SelectedTab.Text);
             Assert.Equal(new[] { "mine.xls" }, Listed(view));
+            Assert.True(Grids.ShowsText(Shell.Field<DataGridView>(view, "dgvDocUpView"), "downloadFile", 0));   //下载、删除链接
+            Assert.True(Grids.ShowsText(Shell.Field<DataGridView>(view, "dgvDocUpView"), "deleteFile", 0));
         }
 
         [Fact]

@@ -426,6 +426,7 @@ namespace AssessmentModule.BsZbManagement
             this.txtZBMC.Name = "txtZBMC";
             this.txtZBMC.Overflow = System.Windows.Forms.ToolStripItemOverflow.Never;
             this.txtZBMC.Size = new System.Drawing.Size(100, 25);
+            this.txtZBMC.TextBox.MinimumSize = this.txtZBMC.Size;   //Mono 按文字排 ToolStripTextBox 的宽度
             // 
             // toolStripSeparator
             // 
@@ -622,6 +623,7 @@ namespace AssessmentModule.BsZbManagement
             // 
             this.txtZBLXDM.Name = "txtZBLXDM";
             this.txtZBLXDM.Size = new System.Drawing.Size(80, 25);
+            this.txtZBLXDM.TextBox.MinimumSize = this.txtZBLXDM.Size;   //Mono 按文字排 ToolStripTextBox 的宽度
             // 
             // labZBLXMC
             // 
@@ -633,6 +635,7 @@ namespace AssessmentModule.BsZbManagement
             // 
             this.txtZBLXMC.Name = "txtZBLXMC";
             this.txtZBLXMC.Size = new System.Drawing.Size(150, 25);
+            this.txtZBLXMC.TextBox.MinimumSize = this.txtZBLXMC.Size;   //Mono 按文字排 ToolStripTextBox 的宽度
             // 
             // btnReserch
             // 
@@ -849,6 +852,7 @@ namespace AssessmentModule.BsZbManagement
             this.txtKHXMMC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtKHXMMC.Name = "txtKHXMMC";
             this.txtKHXMMC.Size = new System.Drawing.Size(100, 25);
+            this.txtKHXMMC.TextBox.MinimumSize = this.txtKHXMMC.Size;   //Mono 按文字排 ToolStripTextBox 的宽度
             // 
             // toolStripSeparator12
             // 
@@ -1012,6 +1016,7 @@ namespace AssessmentModule.BsZbManagement
             this.txtFDLevel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtFDLevel.Name = "txtFDLevel";
             this.txtFDLevel.Size = new System.Drawing.Size(100, 25);
+            this.txtFDLevel.TextBox.MinimumSize = this.txtFDLevel.Size;   //Mono 按文字排 ToolStripTextBox 的宽度
             // 
             // toolStripSeparator18
             // 
@@ -1164,6 +1169,7 @@ namespace AssessmentModule.BsZbManagement
             this.txtKHLXMC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtKHLXMC.Name = "txtKHLXMC";
             this.txtKHLXMC.Size = new System.Drawing.Size(100, 25);
+            this.txtKHLXMC.TextBox.MinimumSize = this.txtKHLXMC.Size;   //Mono 按文字排 ToolStripTextBox 的宽度
             // 
             // toolStripSeparator26
             // 

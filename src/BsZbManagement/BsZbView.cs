@@ -396,7 +396,7 @@ namespace AssessmentModule.BsZbManagement
                 {
                     controller.setHintInfo("请在左侧列表选择要操作部室！");
                 }
-                foreach (ListViewItem item in lvSource.Items)
+                foreach (ListViewItem item in new ArrayList(lvSource.Items))   //遍历副本：循环中移动列表项
                 {
                     if (item.Checked)
                     {
@@ -471,7 +471,7 @@ namespace AssessmentModule.BsZbManagement
             {
                 controller.setHintInfo("请在右侧列表选择要操作部室！");
             }
-            foreach (ListViewItem item in lvObject.Items)
+            foreach (ListViewItem item in new ArrayList(lvObject.Items))   //遍历副本：循环中移动列表项
             {
                 if (item.Checked)
                 {
@@ -570,7 +570,7 @@ namespace AssessmentModule.BsZbManagement
                 }
                 if (this.lvObject.CheckedItems.Count == 1)
                 {
-                    foreach (ListViewItem item in this.lvObject.Items)
+                    foreach (ListViewItem item in new ArrayList(this.lvObject.Items))   //遍历副本：循环中重新加载列表
                     {
                         if (item.Checked)
                         {

@@ -82,6 +82,12 @@ namespace AssessmentModule.DocUpManagement
             // If the query fails, ds stays an empty DataSet, and Tables[0] then throws after the
             // message is shown.
             dgvDocUpView.DataSource = ds.Tables[0];
+            //链接单元格取列的文字：Mono 不显示 UseColumnTextForLinkValue 的文字，空链接也点不中
+            foreach (DataGridViewRow row in dgvDocUpView.Rows)
+            {
+                row.Cells["downloadFile"].Value = downloadFile.Text;
+                row.Cells["deleteFile"].Value = deleteFile.Text;
+            }
         }
 
         /// <summary>
