@@ -36,6 +36,8 @@ namespace AssessmentModule.Tests
             Assert.Equal("测试一部1月份部室绩效考核表", sheet.Cell("A1").GetString());
             Assert.Equal("报送日期：" + new DateTime(2032, 2, 3).ToShortDateString(), sheet.Cell("A2").GetString());
             Assert.Contains("A1:L1", Exports.Merged(sheet));
+            Assert.Equal("考核标准", sheet.Cell("G3").GetString());   //写在 G4、合并为 G3:G4 的表头
+            Assert.Contains("G3:G4", Exports.Merged(sheet));
             // type 01: indicator rows 5-7 and its subtotal on row 8; type 02: row 9, subtotal row 10
             Assert.Contains("A5:A8", Exports.Merged(sheet));
             Assert.Contains("C5:C6", Exports.Merged(sheet));

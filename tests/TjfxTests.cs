@@ -22,7 +22,7 @@ namespace AssessmentModule.Tests
 
         public TjfxTests()
         {
-            Sql.Exec("AssessmentData", "replace into T_Zbkgl_KHLXB values ('01','月度','')",
+            Sql.Exec("AssessmentData", "replace into T_Zbkgl_KHLXB values ('01','月度',''),('95','季度','')",
                 "replace into T_Zbkgl_BSZBLXWH (C_ZBLXDM,C_ZBLXMC,C_ActiveFlag) values ('0101','经营管理','1'),('0102','计划与技术管理','1')",
                 "replace into T_Zbkgl_BSZBKWH (C_ZBDM,C_ZBMC,C_ZBLXDM,C_BZFZ) values ('010101','指标一','0101',10)");
             Templates.Departments();
@@ -124,9 +124,15 @@ namespace AssessmentModule.Tests
         public void DepartmentHistoryChartNeedsADepartmentAndCoversTheRange()
         {
             Assert.Equal(new[] { "请选择部室!" }, Dialogs.Answer(() => Click("部室历史成绩曲线")));
+            Click("信息中心历史成绩曲线");
+            Application.DoEvents();
+            int painted = 0;
+            Shell.Field<Chart>(view, "Chart1").Paint += delegate { painted++; };
             Tick("chkBM");
             Click("部室历史成绩曲线");
             Assert.Equal(new[] { "2015-1=56", "2015-2=56" }, Points(Curve()));
+            Application.DoEvents();
+            Assert.True(painted > 0, "the chart shows its new series");
         }
 
         [Fact]
@@ -136,6 +142,12 @@ namespace AssessmentModule.Tests
             Click("指标使用频率");
             // two templates of four in the range use 010101 each month
             Assert.Equal(new[] { "2015-1=50", "2015-2=50" }, Points(Curve()));
+            // under 季度 both the count and the divisor take 季度 templates: one, using 010101 in March
+            Templates.Add("S01", "测试一部", Year, 3, 4, "季度");
+            Shell.Field<ComboBox>(view, "cmbKhzq").SelectedValue = "95";
+            Shell.Field<DateTimePicker>(view, "dtpEnd").Value = new DateTime(Year, 3, 1);
+            Click("指标使用频率");
+            Assert.Equal(new[] { "2015-3=100" }, Points(Curve()));
         }
 
         [Fact]

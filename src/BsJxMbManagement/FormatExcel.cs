@@ -81,7 +81,12 @@ namespace AssessmentModule.BsJxMbManagement
                 addData(row, col, data);
                 range = worksheet.Range(worksheet.Cell(cell1).Address, worksheet.Cell(cell2).Address);
                 if (range.RangeAddress.FirstAddress.ToString() != range.RangeAddress.LastAddress.ToString())
+                {
+                    //合并只保留左上角单元格的值：写在区域内其他单元格的数据移到左上角
+                    if (range.Contains(worksheet.Cell(row, col)))
+                        range.FirstCell().Value = worksheet.Cell(row, col).Value;
                     range.Merge();
+                }
                 if (format != "")
                     range.Style.NumberFormat.Format = format;
                 if (h != "")

@@ -315,12 +315,12 @@ namespace AssessmentModule.TjfxManagement
                 // Usage rate equals the number of V_Bszbpf rows for this indicator in a month,
                 // times 100, divided by the number of T_KHGL_KHMBJLB rows over the whole chosen
                 // range and period type. The division is integer, so 7 of 30 gives 23, not 23.33.
-                // If the range holds no rows the divisor is zero and the query fails. The outer
-                // filter always uses '月度', whatever period type is selected.
+                // If the range holds no rows the divisor is zero and the query fails. The count and
+                // the divisor both filter on the selected period type.
                 string zb_sql = "select C_Year,C_Month, (count (*)*100)/(select count(*) from T_KHGL_KHMBJLB where  C_KHZQ='" + EscapeSql(khlx) + "'" +
                    "  and  (convert(varchar,C_Year)+case when len( convert(varchar,C_Month))=1 then ( '0'+convert(varchar,C_Month)) else convert(varchar,C_Month) end>='" + datyStart + "')" +
                    " and (convert(varchar,C_Year)+case when len( convert(varchar,C_Month))=1 then  '0'+convert(varchar,C_Month) else convert(varchar,C_Month) end <='" + datyEnd + "') )" +
-                   "as Zbsypl from V_Bszbpf where  C_KHZQ='月度' and C_ZBDM='" + EscapeSql(zbdm) + "'" +
+                   "as Zbsypl from V_Bszbpf where  C_KHZQ='" + EscapeSql(khlx) + "' and C_ZBDM='" + EscapeSql(zbdm) + "'" +
                    " and  (convert(varchar,C_Year)+case when len( convert(varchar,C_Month))=1 then ( '0'+convert(varchar,C_Month)) else convert(varchar,C_Month) end>='" + datyStart + "')" +
                    " and (convert(varchar,C_Year)+case when len( convert(varchar,C_Month))=1 then  '0'+convert(varchar,C_Month) else convert(varchar,C_Month) end <='" + datyEnd + "') " +
                    " group by C_Year ,C_Month order by C_Year ,C_Month asc";

@@ -1,7 +1,8 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting, whose Mono build throws
 // NotImplementedException from ChartAreas.Add and Series.Add: the members that TjfxView and its
 // designer use. It keeps the series and their points and draws them plainly: the title, each
-// series' points joined in order with their markers, and their values where asked.
+// series' points joined in order with their markers, and their values where asked. It repaints when
+// its series, points, titles or what it draws of them change.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -16,8 +17,34 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public enum MarkerStyle { None, Square, Circle, Diamond }
 
+    /// <summary>A collection that tells its chart when it changes, and hands that on to the elements put in it.</summary>
+    public class ChartCollection<T> : Collection<T>
+    {
+        internal Action Changed = delegate { };
+
+        protected override void InsertItem(int index, T item)
+        {
+            ChartElement element = item as ChartElement;
+            if (element != null) element.Changed = () => Changed();
+            base.InsertItem(index, item);
+            Changed();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed();
+        }
+    }
+
     /// <summary>Items found by index or by name.</summary>
-    public class NamedCollection<T> : Collection<T> where T : ChartElement
+    public class NamedCollection<T> : ChartCollection<T> where T : ChartElement
     {
         public T this[string name]
         {
@@ -32,7 +59,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartElement
     {
+        internal Action Changed = delegate { };
+
         public string Name { get; set; }
+
+        /// <summary>Sets a value that the chart draws, and tells the chart.</summary>
+        protected void Set<V>(ref V field, V value)
+        {
+            field = value;
+            Changed();
+        }
     }
 
     public class SeriesCollection : NamedCollection<Series>
@@ -69,7 +105,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Title : ChartElement
     {
-        public string Text { get; set; }
+        private string text;
+        public string Text { get { return text; } set { Set(ref text, value); } }
     }
 
     public class DataPoint
@@ -79,7 +116,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public bool IsEmpty { get; set; }
     }
 
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : ChartCollection<DataPoint>
     {
         /// <summary>A point labelled x on the X axis; y is converted to a number, and a value that is none leaves the point empty.</summary>
         public void AddXY(object x, object y)
@@ -93,12 +130,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Series : ChartElement
     {
         private readonly DataPointCollection points = new DataPointCollection();
+        private MarkerStyle markerStyle;
+        private int markerSize, borderWidth;
+        private Color color;
+        private bool isValueShownAsLabel;
 
         public Series() : this("") { }
 
         public Series(string name)
         {
             Name = name;
+            points.Changed = () => Changed();
             ChartType = SeriesChartType.Column;
             Color = Color.SteelBlue;
             BorderWidth = 1;
@@ -110,12 +152,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string ChartArea { get; set; }
         public string Legend { get; set; }
         public SeriesChartType ChartType { get; set; }
-        public MarkerStyle MarkerStyle { get; set; }
-        public int MarkerSize { get; set; }
-        public Color Color { get; set; }
-        public int BorderWidth { get; set; }
+        public MarkerStyle MarkerStyle { get { return markerStyle; } set { Set(ref markerStyle, value); } }
+        public int MarkerSize { get { return markerSize; } set { Set(ref markerSize, value); } }
+        public Color Color { get { return color; } set { Set(ref color, value); } }
+        public int BorderWidth { get { return borderWidth; } set { Set(ref borderWidth, value); } }
         public int ShadowOffset { get; set; }
-        public bool IsValueShownAsLabel { get; set; }
+        public bool IsValueShownAsLabel { get { return isValueShownAsLabel; } set { Set(ref isValueShownAsLabel, value); } }
         public bool IsVisibleInLegend { get; set; }
     }
 
@@ -129,6 +171,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Chart()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+            series.Changed = titles.Changed = () => Invalidate();
         }
 
         public NamedCollection<ChartArea> ChartAreas { get { return chartAreas; } }
