@@ -119,11 +119,11 @@ namespace AssessmentModule.Tests
         public void CountScoreAddsStandardAndAssessedScoresOfAType()
         {
             Sql.Exec("AssessmentData", "delete from T_KHGL_BSKHZBMB where C_ZBLXDM='9601'", "delete from T_Zbkgl_BSZBKWH where C_ZBDM like '9601%'",
-                "insert into T_Zbkgl_BSZBKWH (C_ZBDM,C_ZBMC,C_ZBLXDM,C_BZFZ) values ('960101','一','9601',10),('960102','二','9601',15)",
-                "insert into T_KHGL_BSKHZBMB values ('9601','960101',8),('9601','960102',12.5)");
+                "insert into T_Zbkgl_BSZBKWH (C_ZBDM,C_ZBMC,C_ZBLXDM,C_BZFZ) values ('960101','一','9601',10),('960102','二','9601',15),('960103','三','9601',5)",
+                "insert into T_KHGL_BSKHZBMB values ('9601','960101',8),('9601','960102',12.5),('9601','960103',null)");   // 960103 not yet assessed
             double bzfz, sjfz;
             BsmbTools.countScore("9601", out bzfz, out sjfz);
-            Assert.Equal(25, bzfz);
+            Assert.Equal(30, bzfz);
             Assert.Equal(20.5, sjfz);
         }
 
@@ -186,6 +186,11 @@ namespace AssessmentModule.Tests
             Assert.Equal(9, Templates.Type(b, "C_LXSJDF", "0201"), 6);
             CountShareValue.CountRealValue3(a);
             Assert.Equal(56, Templates.Value("select C_MbValue from T_KHGL_KHMBJLB where C_MbId='" + a + "'"), 6);
+
+            // S02's template made anew and not yet computed: it gives S01 nothing
+            Templates.Add("S02", "测试二部", Year, 1, 3);
+            CountShareValue.ShareValue(Templates.Khzq, Year.ToString(), "1");
+            Assert.Equal(0, Templates.Type(a, "C_LXSJDF", "02"));
         }
 
         [Fact]
@@ -194,11 +199,13 @@ namespace AssessmentModule.Tests
             Templates.Chain(a);
             Templates.Chain(b);
             Templates.Score(a, "010102", "9", "5");
+            Templates.Score(b, "010102", "10", "5");
             CountShareValue.AllValue(Templates.Khzq, Year.ToString(), "1");
             Assert.Equal(12, Templates.Indicator(a, "C_KHFZ", "010102"), 6);
             Assert.Equal(6.6, Templates.Type(b, "C_LXSJDF", "02"), 6);
-            Assert.Equal(46.4, Templates.Value("select C_MbValue from T_KHGL_KHMBJLB where C_MbId='" + a + "'"), 6);
-            Assert.Equal(86.6, Templates.Value("select C_MbValue from T_KHGL_KHMBJLB where C_MbId='" + b + "'"), 6);
+            // each total takes the share from the other's new own score: S01 26.4 + 68/4, S02 68 + 26.4/4
+            Assert.Equal(43.4, Templates.Value("select C_MbValue from T_KHGL_KHMBJLB where C_MbId='" + a + "'"), 6);
+            Assert.Equal(74.6, Templates.Value("select C_MbValue from T_KHGL_KHMBJLB where C_MbId='" + b + "'"), 6);
         }
 
         [Fact]

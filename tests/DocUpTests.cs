@@ -68,6 +68,16 @@ namespace AssessmentModule.Tests
             Assert.Equal(new[] { "mine.xls" }, Listed(view));
             Assert.True(Grids.ShowsText(Shell.Field<DataGridView>(view, "dgvDocUpView"), "downloadFile", 0));   //下载、删除链接
             Assert.True(Grids.ShowsText(Shell.Field<DataGridView>(view, "dgvDocUpView"), "deleteFile", 0));
+
+            // a failed query is reported and leaves the grid empty
+            Sql.Exec("ManagementData", "rename table T_Document to T_Document_away");
+            try
+            {
+                var texts = Dialogs.Answer(() => Shell.Field<DateTimePicker>(view, "dtpWdsj").Value = now.AddMonths(-1));
+                Assert.Single(texts);
+            }
+            finally { Sql.Exec("ManagementData", "rename table T_Document_away to T_Document"); }
+            Assert.Empty(Listed(view));
         }
 
         [Fact]
@@ -116,6 +126,17 @@ namespace AssessmentModule.Tests
             Assert.Equal("new", Encoding.UTF8.GetString(Ftp.Get(name)));
             Assert.Equal(new[] { name }, Listed(view));
             Assert.Empty(Sql.Query("ManagementData", "select * from T_Document where C_DocId='dut-old'").Rows);
+
+            // where the old file may no longer be deleted, nothing is overwritten or added
+            DateTime past = now.AddMonths(-3);
+            string late = past.Year + "年" + past.Month.ToString("00") + "月测试部过期.xls";
+            Ftp.Put(late, Encoding.UTF8.GetBytes("old"));
+            AddRow("dut-late", "T01", late, past);
+            Shell.Field<DateTimePicker>(view, "dtpWdsj").Value = past;
+            texts = Dialogs.Answer(() => Shell.Call(view, "btnUpFile_Click", null, EventArgs.Empty), LocalFile(late, "new"), DialogResult.OK);
+            Assert.Contains("当前考核月之前的文件，禁止删除！", texts);
+            Assert.Equal("old", Encoding.UTF8.GetString(Ftp.Get(late)));
+            Assert.Equal(new[] { late }, Listed(view));
         }
 
         [Fact]

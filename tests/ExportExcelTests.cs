@@ -50,6 +50,11 @@ namespace AssessmentModule.Tests
             Assert.Equal(56, sheet.Cell("K11").GetDouble(), 6);
             Assert.Equal(XLColor.PeachPuff, sheet.Cell("A1").Style.Fill.BackgroundColor);
             Assert.Equal(XLPaperSize.A3Paper, sheet.PageSetup.PaperSize);
+
+            // the last sub-type without indicators: the date comes from the others
+            Sql.Exec("AssessmentData", "delete from T_KHGL_BSKHCJJLB where C_MbId='" + a + "' and C_ZBDM='020101'");
+            sheet = Exports.Run(() => ExportExcel.prepareData(a));
+            Assert.Equal("报送日期：" + new DateTime(2032, 2, 3).ToShortDateString(), sheet.Cell("A2").GetString());
         }
 
         [Fact]

@@ -98,6 +98,12 @@ namespace AssessmentModule.Tests
             RowMergeView grid = Grid("部室月考核结果");
             Assert.Equal(new[] { "指标一", "指标二", "指标三", "共有指标一", "总分" }, Grids.Column(grid, "C_ZBMC"));
             Assert.Equal("56", Grids.Column(grid, "C_KHFZ").Last());
+
+            // a month without records: an empty grid, and nothing to export
+            Shell.Field<DateTimePicker>(view, "dtpStart").Value = new DateTime(Year, 6, 1);
+            Click("部室月考核成绩");
+            Assert.Empty(Grids.Column(grid, "C_ZBMC"));
+            Assert.Equal(new[] { "没有符合条件的数据！" }, Dialogs.Answer(() => Shell.Field<ToolStripButton>(view, "btnExport").PerformClick()));
         }
 
         [Fact]

@@ -118,6 +118,7 @@ namespace AssessmentModule.BsJxMbManagement
         {
             frmLsYmb f = new frmLsYmb(cmbKhzq.Text, cmbYear.Text, cmbMonth.Text);
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void btnOutput_Click(object sender, EventArgs e)

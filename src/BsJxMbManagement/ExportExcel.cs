@@ -69,15 +69,16 @@ namespace AssessmentModule.BsJxMbManagement
                     // four-character type code, so indicators must carry their type code as a
                     // leading prefix.
                     sql = " select * from T_KHGL_BSKHCJJLB where C_ZBDM like '" + dr1["C_ZBLXDM"].ToString() + "%' and C_MbId='" + SqlText(mbid) + "'";
-                    dsObj = BsmbTools.exactSql(sql);
-                    fObj1.Dt = dsObj.Tables[0];
+                    DataSet dsRows = BsmbTools.exactSql(sql);
+                    fObj1.Dt = dsRows.Tables[0];
+                    if (dsRows.Tables[0].Rows.Count > 0) dsObj = dsRows;
                     fObj.SonArray.Add(fObj1);
                 }
                 fallArray.Add(fObj);
             }
-            // dsObj here is the indicator table of the last sub-type read in the loop, or an empty
-            // DataSet when there were none; outputData reads its first row for the submission
-            // date, so an empty result there throws.
+            // dsObj here is the indicator table of the last sub-type read in the loop that has
+            // indicators, or an empty DataSet when there were none; outputData reads its first row
+            // for the submission date.
             outputData(fallArray, dsZb2,dsObj);
         }
          /// <summary>
@@ -129,9 +130,9 @@ namespace AssessmentModule.BsJxMbManagement
              string bsmc = dsMb.Tables[0].Rows[0]["DepName"].ToString();
              string month = dsMb.Tables[0].Rows[0]["C_Month"].ToString();
              string zptime = "";
-             // The submission date is filled in only when the control flag is "2"; otherwise the
-             // date line stays blank.
-             if ("2" == dsMb.Tables[0].Rows[0]["C_ControlFlag"].ToString())
+             // The submission date is filled in only when the control flag is "2" and the scorecard
+             // has indicators; otherwise the date line stays blank.
+             if ("2" == dsMb.Tables[0].Rows[0]["C_ControlFlag"].ToString() && dsZb.Tables.Count > 0)
              {
                  zptime = dsZb.Tables[0].Rows[0]["D_ZPSJ"].ToString();
                  try
@@ -202,8 +203,8 @@ namespace AssessmentModule.BsJxMbManagement
                         fe.addData(tableLine, 12, dr["C_BZ"].ToString(), d, g, "", false, true);
                     }
                     int rowAmount = dt.Rows.Count;
-                    // When a sub-type has no indicators, rowAmount is 0 and the range runs
-                    // backwards, e.g. C5:C4.
+                    // A sub-type with no indicators has no rows, so nothing is written for it.
+                    if (rowAmount == 0) continue;
                     fe.addData(mCol + 1, 3, zbmc, "C" + (mCol + 1).ToString(), "C" + (rowAmount + mCol).ToString(), "", false, true);
                     fe.addData(mCol + 1, 4, "标准分：" + bzfz + "\n权  重：" + qz, "D" + (mCol + 1).ToString(), "D" + (rowAmount + mCol).ToString(), "",false, true);
                     fe.addData(mCol + 1, 11,sjdf , "K" + (mCol + 1).ToString(), "K" + (rowAmount + mCol).ToString(), "", false, 12, "left", "center");

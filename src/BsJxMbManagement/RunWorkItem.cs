@@ -17,7 +17,7 @@ namespace AssessmentModule.BsJxMbManagement
             BsmbWorkItem mbWorkItem = parentWorkItem.Items.Get<BsmbWorkItem>("BsmbWorkItem");
             if (mbWorkItem == null)
             {
-                mbWorkItem = parentWorkItem.WorkItems.AddNew<BsmbWorkItem>();
+                mbWorkItem = parentWorkItem.WorkItems.AddNew<BsmbWorkItem>("BsmbWorkItem");
             }
             // The parent must expose a workspace named "mainWorkspace", or the indexer lookup
             // fails.

@@ -79,6 +79,7 @@ namespace AssessmentModule.BsJxMbManagement
                 listView1.SelectedItems[0].ImageIndex = 1;
                 frmMb frmMb = new frmMb(Khlx,Year,Month, listView1.SelectedItems[0].Name);
                 frmMb.ShowDialog();
+                frmMb.Dispose();
             }
         }
 

@@ -16,7 +16,7 @@ namespace AssessmentModule.BsZbManagement
             BsZbWorkItem bszbWorkItem = parentWorkItem.Items.Get<BsZbWorkItem>("BsZbWorkItem");
             if (bszbWorkItem == null)
             {
-                bszbWorkItem = parentWorkItem.WorkItems.AddNew<BsZbWorkItem>();
+                bszbWorkItem = parentWorkItem.WorkItems.AddNew<BsZbWorkItem>("BsZbWorkItem");
             }
             // The parent must expose a workspace named "mainWorkspace".
             bszbWorkItem.Show(parentWorkItem.Workspaces["mainWorkspace"]);

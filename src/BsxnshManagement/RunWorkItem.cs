@@ -16,7 +16,7 @@ namespace AssessmentModule.BsxnshManagement
             BsxnshWorkItem bsxnshWorkItem = parentWorkItem.Items.Get<BsxnshWorkItem>("BsxnshWorkItem");
             if (bsxnshWorkItem == null)
             {
-                bsxnshWorkItem = parentWorkItem.WorkItems.AddNew<BsxnshWorkItem>();
+                bsxnshWorkItem = parentWorkItem.WorkItems.AddNew<BsxnshWorkItem>("BsxnshWorkItem");
             }
             // The parent must expose a workspace named "mainWorkspace".
             bsxnshWorkItem.Show(parentWorkItem.Workspaces["mainWorkspace"]);

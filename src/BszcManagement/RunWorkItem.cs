@@ -16,7 +16,7 @@ namespace AssessmentModule.BszcManagement
             BszcWorkItem bszcWorkItem = parentWorkItem.Items.Get<BszcWorkItem>("BszcWorkItem");
             if (bszcWorkItem == null)
             {
-                bszcWorkItem = parentWorkItem.WorkItems.AddNew<BszcWorkItem>();
+                bszcWorkItem = parentWorkItem.WorkItems.AddNew<BszcWorkItem>("BszcWorkItem");
             }
             // The parent must expose a workspace named "mainWorkspace".
             bszcWorkItem.Show(parentWorkItem.Workspaces["mainWorkspace"]);

@@ -79,9 +79,9 @@ namespace AssessmentModule.DocUpManagement
             {
                 MessageBox.Show(ex.Message, "提示");
             }
-            // If the query fails, ds stays an empty DataSet, and Tables[0] then throws after the
+            // If the query fails, ds stays an empty DataSet, and the grid is left empty after the
             // message is shown.
-            dgvDocUpView.DataSource = ds.Tables[0];
+            dgvDocUpView.DataSource = ds.Tables.Count > 0 ? ds.Tables[0] : null;
             //链接单元格取列的文字：Mono 不显示 UseColumnTextForLinkValue 的文字，空链接也点不中
             foreach (DataGridViewRow row in dgvDocUpView.Rows)
             {
@@ -146,14 +146,13 @@ namespace AssessmentModule.DocUpManagement
                                 {
 
                                     // Overwriting removes the old FTP file and its row first; the
-                                    // upload still runs if the FTP delete fails or is refused.
+                                    // upload runs only if the FTP delete succeeds.
                                     bool fsign = deleteFTPFile(fileName);
                                     if (fsign)
                                     {
                                         int del_result = deleteFileName(fileName);
-
+                                        uploadFileFlag = upLoadFile(fileNamePath);
                                     }
-                                    uploadFileFlag = upLoadFile(fileNamePath);
                                 }
                                 break;
                             }
@@ -178,8 +177,8 @@ namespace AssessmentModule.DocUpManagement
         private bool upLoadFile(string fileNamePath)
         {
             string ftpURL = System.Configuration.ConfigurationManager.AppSettings["ftpURL"];
-            string ftpName = "FTP_USER";
-            string ftpPass = "FTP_PASSWORD";
+            string ftpName = System.Configuration.ConfigurationManager.AppSettings["ftpUser"];
+            string ftpPass = System.Configuration.ConfigurationManager.AppSettings["ftpPassword"];
             char[] delimiterChars = { '\\', '/' };
             string[] words = fileNamePath.Split(delimiterChars);
             string fileName = "";
@@ -265,17 +264,17 @@ namespace AssessmentModule.DocUpManagement
             byte[] buff = new byte[buffLength];
             try
             {
-                FileStream fs = fileInf.OpenRead();
-                Stream strm = reqFTP.GetRequestStream();
-                int contentLen = 0;
-                contentLen = fs.Read(buff, 0, buffLength);
-                while (contentLen != 0)
+                using (FileStream fs = fileInf.OpenRead())
+                using (Stream strm = reqFTP.GetRequestStream())
                 {
-                    strm.Write(buff, 0, contentLen);
+                    int contentLen = 0;
                     contentLen = fs.Read(buff, 0, buffLength);
+                    while (contentLen != 0)
+                    {
+                        strm.Write(buff, 0, contentLen);
+                        contentLen = fs.Read(buff, 0, buffLength);
+                    }
                 }
-                strm.Close();
-                fs.Close();
             }
             catch (Exception ex)
             {
@@ -298,8 +297,8 @@ namespace AssessmentModule.DocUpManagement
 
             if (words.Length >= 1) fileName = words[words.Length - 1];
             string ftpURI = fileNamePath.Substring(0, fileNamePath.LastIndexOf('/'));
-            string ftpUser = "FTP_USER";
-            string ftpPwd = "FTP_PASSWORD";
+            string ftpUser = System.Configuration.ConfigurationManager.AppSettings["ftpUser"];
+            string ftpPwd = System.Configuration.ConfigurationManager.AppSettings["ftpPassword"];
             
             // Only the link columns named "downloadFile" and "deleteFile" act, and only on rows
             // with a non-empty file name.
@@ -350,10 +349,11 @@ namespace AssessmentModule.DocUpManagement
             FtpWebRequest reqFTP = null;
             FtpWebResponse response = null;
             Stream responseStream = null;
+            FileStream outputStream = null;
             try
             {
                 // The local file is created, or overwritten, before the download begins.
-                FileStream outputStream = new FileStream(Path.Combine(LocalDir, ftpFileName), FileMode.Create);
+                outputStream = new FileStream(Path.Combine(LocalDir, ftpFileName), FileMode.Create);
                 string uri = ftpURI + "/" + ftpFileName;
                 reqFTP = (FtpWebRequest)WebRequest.Create(new Uri(uri));
                 reqFTP.Credentials = new NetworkCredential(ftpUser, ftpPwd);
@@ -390,6 +390,10 @@ namespace AssessmentModule.DocUpManagement
             }
             finally
             {
+                if (outputStream != null)
+                {
+                    outputStream.Close();
+                }
                 if (responseStream != null)
                 {
                     responseStream.Close();
@@ -424,10 +428,10 @@ namespace AssessmentModule.DocUpManagement
         private bool deleteFTPFile(string fileName) {
             try
             {
-                // Computes the last day of the previous month, then adds one month and three days.
-                // For a picker value of 2024-03-15 this gives 2024-02-29, then 2024-03-29, then
-                // 2024-04-01; deletion is refused after that date.
-                DateTime date1 = dtpWdsj.Value.Date.AddDays(-dtpWdsj.Value.Date.Day).AddMonths(1).AddDays(3);
+                // Computes the first day of the next month, then adds two days: three days after the
+                // month's last day. For a picker value of 2024-03-15 this gives 2024-04-01, then
+                // 2024-04-03; deletion is refused after that date.
+                DateTime date1 = dtpWdsj.Value.Date.AddDays(1 - dtpWdsj.Value.Date.Day).AddMonths(1).AddDays(2);
                 if (DateTime.Now.Date > date1) {
                     MessageBox.Show("当前考核月之前的文件，禁止删除！", "警告", MessageBoxButtons.OK);
                     return false;
@@ -502,8 +506,8 @@ namespace AssessmentModule.DocUpManagement
             reqFTP = (FtpWebRequest)FtpWebRequest.Create(new Uri(path));
             reqFTP.UseBinary = true;
             //以下是验证信息
-            string userName = "FTP_USER";
-            string password = "FTP_PASSWORD";
+            string userName = System.Configuration.ConfigurationManager.AppSettings["ftpUser"];
+            string password = System.Configuration.ConfigurationManager.AppSettings["ftpPassword"];
             reqFTP.Credentials = new NetworkCredential(userName/*连接的用户名*/, password/*密码*/);
         }
         #endregion

@@ -24,7 +24,7 @@ namespace AssessmentModule.DocUpManagement	//命名空间AssessmentModule.DocUpM
 			DocUpWorkItem Item=parentWorkItem.Items.Get<DocUpWorkItem>("DocUpWorkItem");
 			if (Item == null)
 			{
-				Item=parentWorkItem.WorkItems.AddNew<DocUpWorkItem>();
+				Item=parentWorkItem.WorkItems.AddNew<DocUpWorkItem>("DocUpWorkItem");
 			}
 			// Requires the parent to own a workspace named mainWorkspace.
 			Item.Show(parentWorkItem.Workspaces["mainWorkspace"]);

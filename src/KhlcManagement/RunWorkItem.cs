@@ -16,7 +16,7 @@ namespace AssessmentModule.KhlcManagement
             KhlcWorkItem khlcWorkItem = parentWorkItem.Items.Get<KhlcWorkItem>("KhlcWorkItem");
             if (khlcWorkItem == null)
             {
-                khlcWorkItem = parentWorkItem.WorkItems.AddNew<KhlcWorkItem>();
+                khlcWorkItem = parentWorkItem.WorkItems.AddNew<KhlcWorkItem>("KhlcWorkItem");
             }
             // The parent must expose a workspace named "mainWorkspace".
             khlcWorkItem.Show(parentWorkItem.Workspaces["mainWorkspace"]);

@@ -192,8 +192,8 @@ namespace AssessmentModule.ManageDataService
             ds = db.ExecuteDataSet(cmd);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                bzfz +=  Convert.ToDouble(dr["C_BZFZ"].ToString());
-                sjfz += Convert.ToDouble(dr["C_KHFZ"].ToString());
+                bzfz += dr["C_BZFZ"] == DBNull.Value ? 0 : Convert.ToDouble(dr["C_BZFZ"].ToString());
+                sjfz += dr["C_KHFZ"] == DBNull.Value ? 0 : Convert.ToDouble(dr["C_KHFZ"].ToString());
             }
         }
 

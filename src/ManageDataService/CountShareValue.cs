@@ -231,7 +231,7 @@ namespace AssessmentModule.ManageDataService
                 DataSet dsT = db.ExecuteDataSet(cmdT);
                 if (ds.Tables[0].Rows.Count > 1)
                 {
-                    value = Convert.ToDouble(dsT.Tables[0].Rows[0][0].ToString());
+                    value = dsT.Tables[0].Rows[0][0] == DBNull.Value ? 0 : Convert.ToDouble(dsT.Tables[0].Rows[0][0].ToString());
                     value = ((value / (ds.Tables[0].Rows.Count - 1))) * (100.0 - lxqz) / lxqz;
                 }
                 else
@@ -298,8 +298,13 @@ namespace AssessmentModule.ManageDataService
                 CountRealValue2(MbId);
                 CountBigTypeRealValue(MbId);
                 CountProRealValue(MbId);
+            }
+            // 各模板计算完成后再分摊共有分、计算总分
+            if (ds.Tables[0].Rows.Count > 0)
                 ShareValue(C_KHZQ, C_Year, C_Month);
-                CountRealValue3(MbId);
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                CountRealValue3(dr["C_MbId"].ToString());
             }
         }
     }

@@ -16,7 +16,7 @@ namespace AssessmentModule.TjfxManagement
             TjfxWorkItem tjfxWorkItem = parentWorkItem.Items.Get<TjfxWorkItem>("TjfxWorkItem");
             if (tjfxWorkItem == null)
             {
-                tjfxWorkItem = parentWorkItem.WorkItems.AddNew<TjfxWorkItem>();
+                tjfxWorkItem = parentWorkItem.WorkItems.AddNew<TjfxWorkItem>("TjfxWorkItem");
             }
             // The parent must expose a workspace named "mainWorkspace".
             tjfxWorkItem.Show(parentWorkItem.Workspaces["mainWorkspace"]);

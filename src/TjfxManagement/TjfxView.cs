@@ -197,9 +197,12 @@ namespace AssessmentModule.TjfxManagement
             string strsql;
             strsql = " select distinct * from V_Bszbpf  where DepId='" + EscapeSql(bm) + "' and C_KHZQ='" + EscapeSql(cmbKhzq.Text) + "' and C_Year='" + year + "' and C_Month='" + month + "'";
             DataSet Bszbpf = ManageDataService.BsmbTools.exactSql(strsql);
-            // Reads the first row without checking for one. If no department, period, year and
-            // month match, Rows[0] throws here, and the same holds for the lookup on the next
-            // query.
+            // If no department, period, year and month match, the grid shows the empty result.
+            if (Bszbpf.Tables[0].Rows.Count == 0)
+            {
+                this.部室月考核结果.DataSource = Bszbpf.Tables[0];
+                return;
+            }
             strsql = " select * from T_KHGL_KHMBJLB  where C_MbId='" + EscapeSql(Bszbpf.Tables[0].Rows[0]["C_MbId"].ToString()) + "'";
             DataSet zlpf = ManageDataService.BsmbTools.exactSql(strsql);
             string his = zlpf.Tables[0].Rows[0]["C_MbValue"].ToString();
@@ -413,10 +416,16 @@ namespace AssessmentModule.TjfxManagement
                     string strsql;
                     strsql = " select * from T_KHGL_KHMBJLB where DepId='" + EscapeSql(this.cmbBM.SelectedValue.ToString()) + "' and C_KHZQ='" + EscapeSql(cmbKhzq.Text) + "' and C_Year='" + this.dtpStart.Value.Year.ToString() + "' and C_Month='" + this.dtpStart.Value.Month.ToString()+"'";
                     DataSet Bszbpf = ManageDataService.BsmbTools.exactSql(strsql);
-                    // Takes the template id from the first matching row, so an empty result throws
-                    // here.
-                    string mbID = Bszbpf.Tables[0].Rows[0]["C_MbId"].ToString();
-                    AssessmentModule.BsJxMbManagement.ExportExcel.prepareData(mbID);
+                    // Takes the template id from the first matching row.
+                    if (Bszbpf.Tables[0].Rows.Count > 0)
+                    {
+                        string mbID = Bszbpf.Tables[0].Rows[0]["C_MbId"].ToString();
+                        AssessmentModule.BsJxMbManagement.ExportExcel.prepareData(mbID);
+                    }
+                    else
+                    {
+                        MessageBox.Show("没有符合条件的数据！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                     break;
                 case "指标成绩":
                     AssessmentModule.BsJxMbManagement.ExportExcel.导出指标成绩汇总表(this.dtpStart.Value.Date.Year.ToString(),this.dtpStart.Value.Month.ToString(),this.cmbZB.Text, dsICZb.Tables[0]);

@@ -10,7 +10,7 @@ namespace AssessmentModule.Tests.Helpers
 
         private static WebClient Client()
         {
-            return new WebClient { Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD") };
+            return new WebClient { Credentials = new NetworkCredential(ConfigurationManager.AppSettings["ftpUser"], ConfigurationManager.AppSettings["ftpPassword"]) };
         }
 
         public static void Put(string name, byte[] content) { Client().UploadData(Folder + "/" + name, content); }

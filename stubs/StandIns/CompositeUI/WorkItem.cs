@@ -39,7 +39,7 @@ namespace Microsoft.Practices.CompositeUI
     public class ManagedObjectCollection
     {
         private readonly WorkItem owner;
-        private readonly Dictionary<string, object> objects = new Dictionary<string, object>();
+        internal readonly Dictionary<string, object> objects = new Dictionary<string, object>();
 
         internal ManagedObjectCollection(WorkItem owner) { this.owner = owner; }
 
@@ -86,6 +86,14 @@ namespace Microsoft.Practices.CompositeUI
         public T AddNew<T>() where T : WorkItem
         {
             return (T)ManagedObjectCollection.BuildUp(typeof(T), owner);
+        }
+
+        /// <summary>Adds a child work item under an id, where the adding work item's Items.Get finds it.</summary>
+        public T AddNew<T>(string id) where T : WorkItem
+        {
+            T item = AddNew<T>();
+            owner.Items.objects.Add(id, item);
+            return item;
         }
     }
 
