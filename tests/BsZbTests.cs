@@ -167,6 +167,20 @@ namespace AssessmentModule.Tests
             Dialogs.Answer(() => Click("btn_GzglDel"), DialogResult.Yes);
             Assert.Equal("0", One("select C_ActiveFlag from T_Zbkgl_BSZBLXWH where C_ZBLXDM='019502'"));
             Assert.Equal("指标类型<改名>已删除！", Hint);
+            items.SelectedNode = Node(items, "0195");
+            Assert.Equal(new[] { "019501" }, Grids.Bound(grid, "C_ZBLXDM"));   //已删除的类型不再列出
+
+            DataGridViewRow row = Grids.Row(grid, "C_ZBLXDM", "019501");
+            grid.CurrentCell = row.Cells["C_ZBLXDM"];
+            grid.BeginEdit(true);
+            Assert.Equal("019501", row.Cells["C_ZBLXDM"].Value);   //编辑已有类型的代码不改写它
+            grid.CancelEdit();
+
+            Grids.Type(grid, row, "C_ZBLXMC", "再改名");
+            Sql.Exec("AssessmentData", "rename table T_Zbkgl_BSZBLXWH to T_Zbkgl_BSZBLXWH_away");   //保存时数据库出错
+            try { Click("btnSaveZBLX"); }
+            finally { Sql.Exec("AssessmentData", "rename table T_Zbkgl_BSZBLXWH_away to T_Zbkgl_BSZBLXWH"); }
+            Assert.Equal("指标类型保存失败！", Hint);
         }
 
         [Fact]
@@ -188,6 +202,24 @@ namespace AssessmentModule.Tests
             Get<ToolStripTextBox>("txtKHXMMC").Text = "测试项";
             Click("btnSearchKHXM");
             Assert.Equal(new[] { "96" }, Grids.Bound(grid, "C_ProjectCode"));
+
+            // the score takes digits and may not start with 0: 20 is retyped as 100
+            grid.CurrentCell = grid.Rows[0].Cells["C_ProjectStandardScore"];
+            grid.BeginEdit(true);
+            TextBox box = (TextBox)grid.EditingControl;
+            Func<string, bool> refusedZero = typed =>
+            {
+                box.Text = typed;
+                box.SelectionStart = typed.Length;
+                KeyPressEventArgs press = new KeyPressEventArgs('0');
+                Shell.Call(view, "KHXM_Cells_KeyPress", box, press);
+                return press.Handled;
+            };
+            Assert.True(refusedZero(""));
+            Assert.False(refusedZero("1"));
+            Assert.False(refusedZero("10"));
+            grid.CancelEdit();
+
             Grids.Type(grid, grid.Rows[0], "C_ProjectName", "改项目");
             Click("btnSaveKHXM");
             Assert.Equal("改项目", One("select C_ProjectName from T_Zbkgl_BSKHXMB where C_ProjectCode='96'"));

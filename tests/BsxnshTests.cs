@@ -86,6 +86,10 @@ namespace AssessmentModule.Tests
             BsxnshView view = Open("S02");
             var sheet = Exports.Run(() => Click(view, "btnOutput"));
             Assert.Equal("测试二部1月份部室绩效考核表", sheet.Cell("A1").GetString());
+
+            // a period without a template has nothing to export
+            Shell.Field<ToolStripComboBox>(view, "cmbMonth").SelectedItem = "2";
+            Assert.True(Exports.NoneWritten(() => Click(view, "btnOutput")));
         }
     }
 }

@@ -98,17 +98,22 @@ namespace AssessmentModule.Tests
             BszcView view = Open("1");
             DataGridView grid = Grid(view);
             grid.CurrentCell = Grids.Row(grid, "C_ZBDM", "010101").Cells["C_ZPFZ"];
-            Func<char, bool> refused = key =>
+            grid.CurrentCell.Value = "7.5";   //已有带小数点的分值
+            grid.BeginEdit(true);
+            TextBox box = (TextBox)grid.EditingControl;
+            Func<string, char, bool> refused = (typed, key) =>
             {
+                box.Text = typed;
+                box.SelectionStart = typed.Length;
                 KeyPressEventArgs press = new KeyPressEventArgs(key);
-                Shell.Call(view, "Cells_KeyPress", null, press);
+                Shell.Call(view, "Cells_KeyPress", box, press);
                 return press.Handled;
             };
-            Assert.False(refused('7'));
-            Assert.False(refused('.'));
-            Assert.True(refused('a'));
-            grid.CurrentCell.Value = "7.5";
-            Assert.True(refused('.'));
+            Assert.False(refused("", '7'));
+            Assert.True(refused("", 'a'));
+            Assert.False(refused("8", '.'));   //重新输入的分值的第一个小数点
+            Assert.True(refused("8.", '.'));
+            grid.CancelEdit();
         }
 
         [Fact]
@@ -129,6 +134,10 @@ namespace AssessmentModule.Tests
             var sheet = Exports.Run(() => Click(view, "btnOutput"));
             Assert.Equal("测试一部1月份部室绩效考核表", sheet.Cell("A1").GetString());
             Assert.Equal("指标一", sheet.Cell("E5").GetString());
+
+            // a period without a template has nothing to export
+            Shell.Field<ToolStripComboBox>(view, "cmbMonth").SelectedItem = "4";
+            Assert.True(Exports.NoneWritten(() => Click(view, "btnOutput")));
         }
     }
 }

@@ -79,6 +79,7 @@ namespace AssessmentModule.BsZbManagement
                     addDic.Add("depName", item.Text.Trim());
                     BsZbTools.insertTable(addDic,"T_Departments");
                 }
+                select.Dispose();
               
             }
             catch (Exception ex)
@@ -101,6 +102,7 @@ namespace AssessmentModule.BsZbManagement
                 // unchanged.
                 if (f.DialogResult == DialogResult.OK)
                     initData();   
+                f.Dispose();
         }
 
         /// <summary>
@@ -116,6 +118,7 @@ namespace AssessmentModule.BsZbManagement
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)
                     initData(); 
+                f.Dispose();
             }
         }
 
@@ -186,6 +189,7 @@ namespace AssessmentModule.BsZbManagement
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)
                     searchBszbk(); 
+                f.Dispose();
             }
             else
             {
@@ -206,6 +210,7 @@ namespace AssessmentModule.BsZbManagement
                 f.ShowDialog();
                 if (f.DialogResult == DialogResult.OK)
                     searchBszbk(); 
+                f.Dispose();
             }
         }
         /// <summary>
@@ -338,17 +343,20 @@ namespace AssessmentModule.BsZbManagement
                 bindtvZBLX(tvKHXM);
                 bindtvZBLX(tvZBLX);
             }
-            catch { }
+            catch
+            {
+                this.controller.setHintInfo("指标类型保存失败！");
+            }
         }
 
         private void tvKHXM_AfterSelect(object sender, TreeViewEventArgs e)
         {
             string zblxdm = "";
             zblxdm = tvKHXM.SelectedNode.Tag.ToString();      
-            // Lists only the direct children of the selected node. A child code is the parent code
-            // plus two characters, e.g. parent 0102 has children 010201 and 010202 but not
+            // Lists only the active direct children of the selected node. A child code is the parent
+            // code plus two characters, e.g. parent 0102 has children 010201 and 010202 but not
             // 01020101.
-            string sql = " select * from T_Zbkgl_BSZBLXWH Where C_ZBLXDM like '" + SqlText(zblxdm) + "%' and  (LEN(C_ZBLXDM) = LEN('"+SqlText(zblxdm)+"') + 2) order by C_ZBLXDM ";           
+            string sql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' and C_ZBLXDM like '" + SqlText(zblxdm) + "%' and  (LEN(C_ZBLXDM) = LEN('"+SqlText(zblxdm)+"') + 2) order by C_ZBLXDM ";           
             dsZBLX = BsZbTools.exactSql(sql);
             this.dgvBSZBLX.DataSource = dsZBLX.Tables[0];    
             // Names the table after its source table. AcceptChanges then marks every loaded row as
@@ -370,12 +378,13 @@ namespace AssessmentModule.BsZbManagement
             if (this.tvKHXM.SelectedNode == null)
             {
                 controller.setHintInfo("请在左边列表选择上级指标类型或考核项目！");
+                e.Cancel = true;
                 return;
             }
-            if (e.ColumnIndex ==0 )
+            if (e.ColumnIndex ==0 && this.dgvBSZBLX.Rows[e.RowIndex].Cells[0].Value + "" == "")
             {                
-                // Prefills the code cell with the selected parent's code when editing starts. The
-                // user then only types the two extra characters of the child code.
+                // Prefills an empty code cell with the selected parent's code when editing starts.
+                // The user then only types the two extra characters of the child code.
                 this.dgvBSZBLX.Rows[e.RowIndex].Cells[0].Value = this.tvKHXM.SelectedNode.Tag+"";
                 this.dgvBSZBLX.Rows[e.RowIndex].Cells[0].Selected = true;
             }
@@ -429,7 +438,7 @@ namespace AssessmentModule.BsZbManagement
                         {
                             foreach (ListViewItem zlb in lvObject.Items)
                             {
-                                if (zlb.Equals(item))
+                                if (zlb.Tag.Equals(item.Tag))
                                 {
                                     exitFlag = 1;
                                     controller.setHintInfo("部室配置保存失败！发现重复的部室！");
@@ -672,7 +681,10 @@ namespace AssessmentModule.BsZbManagement
                 bindtvZBLX(tvKHXM);
                 bindtvZBLX(tvZBLX);
             }
-            catch { }
+            catch
+            {
+                this.controller.setHintInfo("考核项目配置保存失败！");
+            }
 
         }
         /// <summary>
@@ -689,7 +701,10 @@ namespace AssessmentModule.BsZbManagement
                 this.controller.setHintInfo("结果分档配置保存成功！");
                 searchJgfd();
             }
-            catch { }
+            catch
+            {
+                this.controller.setHintInfo("结果分档配置保存失败！");
+            }
         
         }
 
@@ -1060,6 +1075,7 @@ namespace AssessmentModule.BsZbManagement
             // column is a text column.
             CellEdit = (DataGridViewTextBoxEditingControl)e.Control;
             CellEdit.SelectAll();
+            CellEdit.KeyPress -= new KeyPressEventHandler(ZBLX_Cells_KeyPress);
             CellEdit.KeyPress += new KeyPressEventHandler(ZBLX_Cells_KeyPress);
         }
 
@@ -1067,6 +1083,7 @@ namespace AssessmentModule.BsZbManagement
         {
             CellEdit = (DataGridViewTextBoxEditingControl)e.Control;
             CellEdit.SelectAll();
+            CellEdit.KeyPress -= new KeyPressEventHandler(KHXM_Cells_KeyPress);
             CellEdit.KeyPress += new KeyPressEventHandler(KHXM_Cells_KeyPress);
         }
 
@@ -1097,9 +1114,8 @@ namespace AssessmentModule.BsZbManagement
             {
                 if ((Convert.ToInt32(e.KeyChar) >= 48 && Convert.ToInt32(e.KeyChar) < 58) || (Convert.ToInt32(e.KeyChar) == 8))
                 {
-                    // Rejects a 0 key when the cell's committed value already contains a zero. The
-                    // check reads Value, not the text currently being typed.
-                    if (Convert.ToInt32(e.KeyChar) == 48 && dgvKHXM.CurrentCell.Value.ToString().IndexOf("0") != -1)
+                    // Rejects a 0 key as the first character of the text being typed.
+                    if (Convert.ToInt32(e.KeyChar) == 48 && ((TextBox)sender).SelectionStart == 0)
                     {
                         e.Handled = true;
                         controller.setHintInfo("不能先输‘0’！");

@@ -137,8 +137,8 @@ namespace AssessmentModule.BsxnshManagement
             rowMergeView1.MergeColumnNames.Add("C_ZBLXMC");
             if (ds.Tables[0].Rows.Count > 0)
             {
-                // mbid is kept for closing and export; when the query returns no rows it keeps the
-                // value from the previous selection.
+                // mbid is kept for closing and export; when the query returns no rows it is
+                // cleared.
                 mbid = ds.Tables[0].Rows[0]["C_MbId"].ToString();
                 string kjzt = ds.Tables[0].Rows[0]["C_ControlFlag"].ToString();
                 // C_ControlFlag is read from the first row only and treated as one state for the
@@ -152,18 +152,22 @@ namespace AssessmentModule.BsxnshManagement
                         LblInfo.Text = "审核已经结束";
                     rowMergeView1.Columns["C_XNSHFZ"].ReadOnly = true;
                     btnFinish.Enabled = false;
+                    btnSave.Enabled = false;
                 }
                 else
                 {
                     LblInfo.Text = "审核正在进行";
                     rowMergeView1.Columns["C_XNSHFZ"].ReadOnly = false;
                     btnFinish.Enabled = true;
+                    btnSave.Enabled = true;
                 }
             }
             else
             {
+                mbid = "";
                 LblInfo.Text = "模板尚未制定";
                 btnFinish.Enabled = false;
+                btnSave.Enabled = false;
             }
         }
         #endregion
@@ -200,11 +204,12 @@ namespace AssessmentModule.BsxnshManagement
         public DataGridViewTextBoxEditingControl CellEdit = null;
         private void rowMergeView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         { 
-            // The handler is attached each time an editor is shown; the grid reuses its editing
-            // control, so the same handler can be added more than once.
+            // The grid reuses its editing control, so the handler is detached before it is attached
+            // again each time an editor is shown.
             CellEdit = (DataGridViewTextBoxEditingControl)e.Control;
             CellEdit.SelectAll();
             //文本框输入事件
+            CellEdit.KeyPress -= new KeyPressEventHandler(Cells_KeyPress);
             CellEdit.KeyPress += new KeyPressEventHandler(Cells_KeyPress);
 
 
@@ -249,6 +254,7 @@ namespace AssessmentModule.BsxnshManagement
                 string mbid="";
                 string zbdm="";
                 string XNSHFZ="";
+                List<string> sqls = new List<string>();
                 foreach(DataGridViewRow rowa in rowMergeView1.Rows)
                 {
 
@@ -261,8 +267,7 @@ namespace AssessmentModule.BsxnshManagement
                     if (XNSHFZ != "")
                     {
                         // A review score above the standard score stops the whole save at this row
-                        // and moves the cursor there; rows already updated earlier in the loop
-                        // stay written.
+                        // and moves the cursor there; no row is written until every row passes.
                         if (Convert.ToDouble(XNSHFZ) > Convert.ToDouble(rowa.Cells["C_BZFZ"].Value.ToString()))
                         {
                             System.Windows.Forms.MessageBox.Show(rowa.Cells["C_ZBMC"].Value.ToString() + ":效能审核分值超过标准分！", "提示", MessageBoxButtons.OK);
@@ -280,8 +285,10 @@ namespace AssessmentModule.BsxnshManagement
                             "',D_XNSHSJ='" + System.DateTime.Now.Date + "' where C_MbId='" + SqlText(mbid) + "' and C_ZBDM='" + SqlText(zbdm) + "'";
                         
                     }
-                    BsmbTools.exactSql2(sql);
+                    sqls.Add(sql);
                 }
+                foreach (string update in sqls)
+                    BsmbTools.exactSql2(update);
                 MessageBox.Show("保存成功！");
             }
             catch (Exception ex)
@@ -337,7 +344,8 @@ namespace AssessmentModule.BsxnshManagement
         #region 导出数据
         private void btnOutput_Click(object sender, EventArgs e)
         {
-            ExportExcel.prepareData(mbid);
+            if (mbid != "")
+                ExportExcel.prepareData(mbid);
 
         }
         #endregion

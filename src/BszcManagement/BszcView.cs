@@ -112,11 +112,14 @@ namespace AssessmentModule.BszcManagement
                 // Control flag states are 0 not started, 1 in progress and editable, and any other
                 // value closed. A value below 4 shows the review score column. A value of 4 or
                 // more also shows the final score column.
+                rowMergeView1.Columns["C_XNSHFZ"].Visible = false;
+                rowMergeView1.Columns["C_KHFZ"].Visible = false;
                 if (Convert.ToInt16(controlflag) == 1)
                 {
                     LblInfo.Text = "自评正在进行";
                     rowMergeView1.Columns["C_ZPFZ"].ReadOnly = false;
                     btnFinish.Enabled = true;
+                    btnSave.Enabled = true;
                 }
                 else
                 {
@@ -135,6 +138,7 @@ namespace AssessmentModule.BszcManagement
                     }
                     rowMergeView1.Columns["C_ZPFZ"].ReadOnly = true;
                     btnFinish.Enabled = false;
+                    btnSave.Enabled = false;
                 }
                 // The totals are refreshed after btnFinish.Enabled is set, because viewValue
                 // recalculates only while assessment is open.
@@ -142,10 +146,11 @@ namespace AssessmentModule.BszcManagement
             }
             else
             {
-                // When no row is found, mbid keeps its previous value. Save and export then still
-                // target the last template that was loaded.
+                // When no row is found, no template is loaded, so there is nothing to save or export.
+                mbid = "";
                 LblInfo.Text = "模板尚未制定";
                 btnFinish.Enabled = false;
+                btnSave.Enabled = false;
             }
         }
 
@@ -170,8 +175,9 @@ namespace AssessmentModule.BszcManagement
             {
                 CellEdit = (DataGridViewTextBoxEditingControl)e.Control;
                 CellEdit.SelectAll();
-                // The handler is attached again every time an editor is shown. The editing control
-                // can be reused, so one key press may run the handler several times.
+                // The editing control can be reused, so the handler is detached before it is
+                // attached again, and one key press runs it once.
+                CellEdit.KeyPress -= Cells_KeyPress;
                 CellEdit.KeyPress += Cells_KeyPress;
             }
             catch (Exception ex)
@@ -196,9 +202,10 @@ namespace AssessmentModule.BszcManagement
                     //小数点只能输入一次=46 "."
                     if (Convert.ToInt32(e.KeyChar) == 46)
                     {
-                        // A second '.' is rejected by checking the committed cell value, not the
-                        // text still being edited.
-                        if (rowMergeView1.CurrentCell.Value.ToString().IndexOf(".") != -1)
+                        // A second '.' is rejected by checking the text being edited, less the part
+                        // that the key replaces.
+                        TextBox box = (TextBox)sender;
+                        if (box.Text.Remove(box.SelectionStart, box.SelectionLength).IndexOf(".") != -1)
                             e.Handled = true;
                     }
                     
@@ -228,8 +235,8 @@ namespace AssessmentModule.BszcManagement
         }
 
         /// <summary>
-        /// Writes every grid row to T_KHGL_BSKHCJJLB one update at a time, with no transaction. If
-        /// an over-limit score stops the loop, rows before it are already saved.
+        /// Writes every grid row to T_KHGL_BSKHCJJLB one update at a time, with no transaction. The
+        /// updates run only after every row has passed the limit check.
         /// </summary>
         private bool saveValue()
         {
@@ -237,6 +244,7 @@ namespace AssessmentModule.BszcManagement
             SendKeys.SendWait("^{ENTER}");
             string sql = "";
             string zbdm = "", value = "";
+            System.Collections.Generic.List<string> sqls = new System.Collections.Generic.List<string>();
             foreach (DataGridViewRow dr in rowMergeView1.Rows)
             {
                 zbdm = dr.Cells["C_ZBDM"].Value.ToString();
@@ -258,8 +266,10 @@ namespace AssessmentModule.BszcManagement
                 else
                     sql = " update T_KHGL_BSKHCJJLB set C_ZPFZ=null,C_ZPR='" +  EscapeSql(fullName)
                      + "',D_ZPSJ='" + EscapeSql(DateTime.Now.Date.ToString()) + "' where C_MbId='" + EscapeSql(mbid) + "' and C_ZBDM='" + EscapeSql(zbdm) + "'";
-                BsmbTools.exactSql2(sql);
+                sqls.Add(sql);
             }
+            foreach (string update in sqls)
+                BsmbTools.exactSql2(update);
             return true;
         }
 
@@ -337,6 +347,7 @@ namespace AssessmentModule.BszcManagement
                         MessageBox.Show("自评已经结束！");
                         LblInfo.Text = "自评已经结束";
                         btnFinish.Enabled = false;
+                        btnSave.Enabled = false;
                         rowMergeView1.Columns["C_ZPFZ"].ReadOnly = true;
                     }
                 }
@@ -349,8 +360,9 @@ namespace AssessmentModule.BszcManagement
 
         private void btnOutput_Click(object sender, EventArgs e)
         {
-            // Exports the last loaded template, even if the current period has none.
-            BsJxMbManagement.ExportExcel.prepareData(mbid);
+            // Exports the loaded template; a period without one has nothing to export.
+            if (mbid != "")
+                BsJxMbManagement.ExportExcel.prepareData(mbid);
         }
         private void btnRefData_Click(object sender, EventArgs e)
         {

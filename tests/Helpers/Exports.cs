@@ -32,6 +32,22 @@ namespace AssessmentModule.Tests.Helpers
             throw new TimeoutException("no workbook was written");
         }
 
+        /// <summary>Whether an action writes no workbook within two seconds.</summary>
+        public static bool NoneWritten(Action export)
+        {
+            string folder = Path.GetFullPath(ConfigurationManager.AppSettings["exportFolder"]);
+            Directory.CreateDirectory(folder);
+            string[] before = Directory.GetFiles(folder, "*.xlsx");
+            export();
+            Stopwatch waited = Stopwatch.StartNew();
+            while (waited.Elapsed.TotalSeconds < 2)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return !Directory.GetFiles(folder, "*.xlsx").Except(before).Any();
+        }
+
         public static string[] Merged(IXLWorksheet sheet)
         {
             return sheet.MergedRanges.Select(r => r.RangeAddress.ToString()).ToArray();
