@@ -323,6 +323,7 @@ namespace AssessmentModule.BsxnshManagement
                         MessageBox.Show("审核已经结束！");
                         LblInfo.Text = "审核已经结束";
                         btnFinish.Enabled = false;
+                        btnSave.Enabled = false;
                         rowMergeView1.Columns["C_XNSHFZ"].ReadOnly = true;
                         // These calculations run only after the flag has moved to 4, one after
                         // another in this order; a later step may depend on values written by an
