@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
@@ -244,7 +245,7 @@ namespace AssessmentModule.BszcManagement
             SendKeys.SendWait("^{ENTER}");
             string sql = "";
             string zbdm = "", value = "";
-            System.Collections.Generic.List<string> sqls = new System.Collections.Generic.List<string>();
+            List<string> sqls = new List<string>();
             foreach (DataGridViewRow dr in rowMergeView1.Rows)
             {
                 zbdm = dr.Cells["C_ZBDM"].Value.ToString();

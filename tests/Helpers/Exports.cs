@@ -11,10 +11,16 @@ namespace AssessmentModule.Tests.Helpers
     /// <summary>Runs an export and opens the workbook that it wrote into the exportFolder setting's folder.</summary>
     public static class Exports
     {
-        public static IXLWorksheet Run(Action export)
+        private static string Folder()
         {
             string folder = Path.GetFullPath(ConfigurationManager.AppSettings["exportFolder"]);
             Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public static IXLWorksheet Run(Action export)
+        {
+            string folder = Folder();
             string[] before = Directory.GetFiles(folder, "*.xlsx");
             export();
             Stopwatch waited = Stopwatch.StartNew();
@@ -35,8 +41,7 @@ namespace AssessmentModule.Tests.Helpers
         /// <summary>Whether an action writes no workbook within two seconds.</summary>
         public static bool NoneWritten(Action export)
         {
-            string folder = Path.GetFullPath(ConfigurationManager.AppSettings["exportFolder"]);
-            Directory.CreateDirectory(folder);
+            string folder = Folder();
             string[] before = Directory.GetFiles(folder, "*.xlsx");
             export();
             Stopwatch waited = Stopwatch.StartNew();

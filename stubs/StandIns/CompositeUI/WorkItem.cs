@@ -39,7 +39,7 @@ namespace Microsoft.Practices.CompositeUI
     public class ManagedObjectCollection
     {
         private readonly WorkItem owner;
-        internal readonly Dictionary<string, object> objects = new Dictionary<string, object>();
+        private readonly Dictionary<string, object> objects = new Dictionary<string, object>();
 
         internal ManagedObjectCollection(WorkItem owner) { this.owner = owner; }
 
@@ -53,6 +53,8 @@ namespace Microsoft.Practices.CompositeUI
             objects.Add(Guid.NewGuid().ToString(), item);
             return item;
         }
+
+        internal void Add(string id, object item) { objects.Add(id, item); }
 
         public T Get<T>(string id)
         {
@@ -92,7 +94,7 @@ namespace Microsoft.Practices.CompositeUI
         public T AddNew<T>(string id) where T : WorkItem
         {
             T item = AddNew<T>();
-            owner.Items.objects.Add(id, item);
+            owner.Items.Add(id, item);
             return item;
         }
     }
