@@ -251,25 +251,25 @@ namespace AssessmentModule.ManageDataService
         }
         public static DataTable selectBm()
         {
-            DataSet dsForSysDate = new DataSet();
+            DataSet ds = new DataSet();
             Database db = DatabaseFactory.CreateDatabase("AssessmentData");
             // Departments not yet listed in T_BS, sorted by DepOrder; a NULL DepID in T_BS makes
             // NOT IN return no rows.
             string strSql = @"select * from V_Department where depID not in(select DepID from T_BS ) order by DepOrder"; 
             DbCommand cmd = db.GetSqlStringCommand(strSql);
-            dsForSysDate = db.ExecuteDataSet(cmd);
-            return dsForSysDate.Tables[0];
+            ds = db.ExecuteDataSet(cmd);
+            return ds.Tables[0];
         }
 
         public static DataTable selectObjectBm()
         {
-            DataSet dsForSysDate = new DataSet();
+            DataSet ds = new DataSet();
             Database db = DatabaseFactory.CreateDatabase("AssessmentData");
             // Departments already listed in T_BS, in DepOrder.
             string strSql = @"select * from T_BS order by DepOrder ";
             DbCommand cmd = db.GetSqlStringCommand(strSql);
-            dsForSysDate = db.ExecuteDataSet(cmd);
-            return dsForSysDate.Tables[0];
+            ds = db.ExecuteDataSet(cmd);
+            return ds.Tables[0];
         }
 
         

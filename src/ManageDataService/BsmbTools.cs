@@ -15,27 +15,27 @@ namespace AssessmentModule.ManageDataService
         /// 表插入动作。
         /// </summary>
         /// <param name="parameter">参数哈势表</param>
-        /// <param name="TableName">表名</param>
+        /// <param name="tableName">表名</param>
         /// <returns>返回插入操作标志。</returns>
         public static int insertTable(Hashtable parameter, string tableName)
         {
             Database db = DatabaseFactory.CreateDatabase("AssessmentData");
             if (parameter.Count == 0) return 0;
 
-            string tableName2;
-            tableName2 = "insert into " + tableName + " ( ";
+            string strSql;
+            strSql = "insert into " + tableName + " ( ";
 
             foreach (DictionaryEntry de in parameter)
             {
-                tableName2 = tableName2 + de.Key.ToString() + ",";
+                strSql = strSql + de.Key.ToString() + ",";
             }
-            tableName2 = tableName2.Remove(tableName2.Length - 1) + ") values (";
+            strSql = strSql.Remove(strSql.Length - 1) + ") values (";
             foreach (DictionaryEntry de in parameter)
             {
-                tableName2 = tableName2 + "@" + de.Key.ToString() + ",";
+                strSql = strSql + "@" + de.Key.ToString() + ",";
             }
-            tableName2 = tableName2.Remove(tableName2.Length - 1) + ")";
-            DbCommand cmd = db.GetSqlStringCommand(tableName2);
+            strSql = strSql.Remove(strSql.Length - 1) + ")";
+            DbCommand cmd = db.GetSqlStringCommand(strSql);
             foreach (DictionaryEntry de in parameter)
             {
                 if ((de.Key.ToString().Contains("Date") || de.Key.ToString().Contains("Time")) && de.Value.ToString() == "") 
@@ -67,15 +67,15 @@ namespace AssessmentModule.ManageDataService
         public static int updateTable(Hashtable parameter, string tableName, string keyColumn, string keyValue)
         {
              Database db = DatabaseFactory.CreateDatabase("AssessmentData");
-            string tableName2;
-            tableName2 = " update " + tableName + " set ";
+            string strSql;
+            strSql = " update " + tableName + " set ";
             foreach (DictionaryEntry de in parameter)
             {
-                tableName2 = tableName2 + de.Key.ToString() + "=@" + de.Key.ToString() + ",";
+                strSql = strSql + de.Key.ToString() + "=@" + de.Key.ToString() + ",";
             };
-            tableName2 = tableName2.Remove(tableName2.Length - 1) + " where " + keyColumn + "=@keyValue";
+            strSql = strSql.Remove(strSql.Length - 1) + " where " + keyColumn + "=@keyValue";
 
-            DbCommand cmd = db.GetSqlStringCommand(tableName2);
+            DbCommand cmd = db.GetSqlStringCommand(strSql);
             db.AddInParameter(cmd, "keyValue", DbType.String, keyValue);
             foreach (DictionaryEntry de in parameter)
             {
@@ -128,25 +128,25 @@ namespace AssessmentModule.ManageDataService
         public static int updateDataSet(DataSet ds)
         {
             Database db = DatabaseFactory.CreateDatabase("AssessmentData");
-            string tablename = "T_Zbkgl_BSZBLXWH";
-            string ColumSSCJ = "C_ZBLXDM";
+            string tableName = "T_Zbkgl_BSZBLXWH";
+            string keyColumn = "C_ZBLXDM";
 
-            string insertColumSSCJ = "insert into " + tablename + " (" + ColumSSCJ + ",C_ZBLXMC) values(@" + ColumSSCJ + ",@C_ZBLXMC)";
-            DbCommand insertCommandSSCJ = db.GetSqlStringCommand(insertColumSSCJ);
-            db.AddInParameter(insertCommandSSCJ, ColumSSCJ, DbType.String, ColumSSCJ, DataRowVersion.Current);
-            db.AddInParameter(insertCommandSSCJ, "C_ZBLXMC", DbType.String, "C_ZBLXMC", DataRowVersion.Current);
+            string strinst = "insert into " + tableName + " (" + keyColumn + ",C_ZBLXMC) values(@" + keyColumn + ",@C_ZBLXMC)";
+            DbCommand insertCommand = db.GetSqlStringCommand(strinst);
+            db.AddInParameter(insertCommand, keyColumn, DbType.String, keyColumn, DataRowVersion.Current);
+            db.AddInParameter(insertCommand, "C_ZBLXMC", DbType.String, "C_ZBLXMC", DataRowVersion.Current);
 
 
-            string tablenameDelete = " delete from " + tablename + " where " + ColumSSCJ + "=@" + ColumSSCJ;
-            DbCommand deleteCommandSkrz = db.GetSqlStringCommand(tablenameDelete);
-            db.AddInParameter(deleteCommandSkrz, ColumSSCJ, DbType.String, ColumSSCJ, DataRowVersion.Current);
+            string strdel = " delete from " + tableName + " where " + keyColumn + "=@" + keyColumn;
+            DbCommand deleteCommand = db.GetSqlStringCommand(strdel);
+            db.AddInParameter(deleteCommand, keyColumn, DbType.String, keyColumn, DataRowVersion.Current);
 
-            string UpdateColumSSCJ = "Update " + tablename + " set C_ZBLXMC=@C_ZBLXMC where " + ColumSSCJ + "=@" + ColumSSCJ;
-            DbCommand updateCommandSSCJ = db.GetSqlStringCommand(UpdateColumSSCJ);
-            db.AddInParameter(updateCommandSSCJ, ColumSSCJ, DbType.String, ColumSSCJ, DataRowVersion.Current);
-            db.AddInParameter(updateCommandSSCJ, "C_ZBLXMC", DbType.String, "C_ZBLXMC", DataRowVersion.Current);
+            string strupd = "Update " + tableName + " set C_ZBLXMC=@C_ZBLXMC where " + keyColumn + "=@" + keyColumn;
+            DbCommand updateCommand = db.GetSqlStringCommand(strupd);
+            db.AddInParameter(updateCommand, keyColumn, DbType.String, keyColumn, DataRowVersion.Current);
+            db.AddInParameter(updateCommand, "C_ZBLXMC", DbType.String, "C_ZBLXMC", DataRowVersion.Current);
 
-            int i = db.UpdateDataSet(ds, tablename, insertCommandSSCJ, updateCommandSSCJ, deleteCommandSkrz, UpdateBehavior.Standard);
+            int i = db.UpdateDataSet(ds, tableName, insertCommand, updateCommand, deleteCommand, UpdateBehavior.Standard);
             return i;
 
 
