@@ -155,15 +155,15 @@ namespace AssessmentModule.BsZbManagement
                     bindComboBox(" select * from T_Zbkgl_BSZBLXWH where C_ActiveFlag='1' order by C_ZBLXDM ", " select * from T_Zbkgl_BSKHXMB where C_ActiveFlag='1' order by C_ProjectCode ",cmbBSZBLX);
                     bindtvZBLX(tvKHXM);
                     bindtvZBLX(tvZBLX);
-                    string temzblxdm = "";
+                    string zblxdm = "";
                     if(tvKHXM.SelectedNode!=null)
-                        temzblxdm = tvKHXM.SelectedNode.Tag.ToString();                    
-                    string tems = "";
-                    if (!temzblxdm.Equals(""))
-                        tems = " and C_ZBLXDM like '" + SqlText(temzblxdm) + "%' ";
+                        zblxdm = tvKHXM.SelectedNode.Tag.ToString();                    
+                    string sqlWhere = "";
+                    if (!zblxdm.Equals(""))
+                        sqlWhere = " and C_ZBLXDM like '" + SqlText(zblxdm) + "%' ";
                     // Narrows the combo box to the branch still selected in tvKHXM, if any. An
                     // empty code leaves it unfiltered.
-                    string zblxSql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' " + tems+"order by C_ZBLXDM ";                    
+                    string zblxSql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' " + sqlWhere+"order by C_ZBLXDM ";                    
                     bindComboBox(zblxSql, " select * from T_Zbkgl_BSKHXMB where C_ActiveFlag='1' order by C_ProjectCode ", cmbBSZBLX);
                 }
             }
@@ -436,9 +436,9 @@ namespace AssessmentModule.BsZbManagement
                         }
                         else
                         {
-                            foreach (ListViewItem zlb in lvObject.Items)
+                            foreach (ListViewItem objectItem in lvObject.Items)
                             {
-                                if (zlb.Tag.Equals(item.Tag))
+                                if (objectItem.Tag.Equals(item.Tag))
                                 {
                                     exitFlag = 1;
                                     controller.setHintInfo("部室配置保存失败！发现重复的部室！");
@@ -501,7 +501,7 @@ namespace AssessmentModule.BsZbManagement
         private void btnDeptUp_Click(object sender, EventArgs e)
         {
             int liKey = -1;
-            DataTable dtBm = BsZbTools.selectObjectBm();
+            DataTable dtObjectBm = BsZbTools.selectObjectBm();
             if (this.lvObject.CheckedItems.Count > 1)
             {
                 controller.setHintInfo("请只选择一项进行操作！");
@@ -526,30 +526,30 @@ namespace AssessmentModule.BsZbManagement
                             else
                             {
                                 liKey = item.Index - 1;
-                                string deldepid = lvObject.Items[item.Index - 1].Tag.ToString();//上面一个
+                                string adjacentDepId = lvObject.Items[item.Index - 1].Tag.ToString();//上面一个
                                 string orderUP = "";
                                 string modid = item.Tag.ToString();//当前
                                 string orderDown = "";
-                                for (int i = 0; i < dtBm.Rows.Count; i++)
+                                for (int i = 0; i < dtObjectBm.Rows.Count; i++)
                                 {
-                                    if (modid.Equals(dtBm.Rows[i]["DepId"].ToString()))
+                                    if (modid.Equals(dtObjectBm.Rows[i]["DepId"].ToString()))
                                     {
-                                        orderDown = dtBm.Rows[i]["DepOrder"].ToString();
+                                        orderDown = dtObjectBm.Rows[i]["DepOrder"].ToString();
                                     }
-                                    if (deldepid.Equals(dtBm.Rows[i]["DepId"].ToString()))
+                                    if (adjacentDepId.Equals(dtObjectBm.Rows[i]["DepId"].ToString()))
                                     {
-                                        orderUP = dtBm.Rows[i]["DepOrder"].ToString();
+                                        orderUP = dtObjectBm.Rows[i]["DepOrder"].ToString();
                                     }
                                 }
                                 Hashtable updateDic = new Hashtable();
                                 // Swaps the DepOrder values of the checked department and the one
                                 // above it. For example, orders 3 and 2 become 2 and 3. Both rows
-                                // must exist in dtBm, or an empty order is written.
+                                // must exist in dtObjectBm, or an empty order is written.
                                 updateDic.Add("DepOrder", orderUP);
                                 BsZbTools.updateTable(updateDic, "T_BS", "depID", modid);
                                 updateDic.Clear();
                                 updateDic.Add("DepOrder", orderDown);
-                                BsZbTools.updateTable(updateDic, "T_BS", "depID", deldepid);
+                                BsZbTools.updateTable(updateDic, "T_BS", "depID", adjacentDepId);
                                 controller.setHintInfo("部室配置保存成功！");
                                 // Reloads both lists from the database so the new order shows. The
                                 // moved department is then re-checked at its new index, which
@@ -566,7 +566,7 @@ namespace AssessmentModule.BsZbManagement
         private void btnDeptDown_Click(object sender, EventArgs e)
         {
             int liKey = -1;
-            DataTable dtBm = BsZbTools.selectObjectBm();
+            DataTable dtObjectBm = BsZbTools.selectObjectBm();
             if (this.lvObject.CheckedItems.Count > 1)
             {
                 controller.setHintInfo("请只选择一项进行操作！");
@@ -591,19 +591,19 @@ namespace AssessmentModule.BsZbManagement
                             else
                             {
                                 liKey = item.Index + 1;
-                                string deldepid = lvObject.Items[item.Index + 1].Tag.ToString();//下面一个
+                                string adjacentDepId = lvObject.Items[item.Index + 1].Tag.ToString();//下面一个
                                 string orderUP = "";
                                 string modid = item.Tag.ToString();//当前
                                 string orderDown = "";
-                                for (int i = 0; i < dtBm.Rows.Count; i++)
+                                for (int i = 0; i < dtObjectBm.Rows.Count; i++)
                                 {
-                                    if (modid.Equals(dtBm.Rows[i]["DepId"].ToString()))
+                                    if (modid.Equals(dtObjectBm.Rows[i]["DepId"].ToString()))
                                     {
-                                        orderDown = dtBm.Rows[i]["DepOrder"].ToString();
+                                        orderDown = dtObjectBm.Rows[i]["DepOrder"].ToString();
                                     }
-                                    if (deldepid.Equals(dtBm.Rows[i]["DepId"].ToString()))
+                                    if (adjacentDepId.Equals(dtObjectBm.Rows[i]["DepId"].ToString()))
                                     {
-                                        orderUP = dtBm.Rows[i]["DepOrder"].ToString();
+                                        orderUP = dtObjectBm.Rows[i]["DepOrder"].ToString();
                                     }
                                 }
                                 Hashtable updateDic = new Hashtable();
@@ -612,7 +612,7 @@ namespace AssessmentModule.BsZbManagement
                                 BsZbTools.updateTable(updateDic, "T_BS", "depID", modid);
                                 updateDic.Clear();
                                 updateDic.Add("DepOrder", orderDown);
-                                BsZbTools.updateTable(updateDic, "T_BS", "depID", deldepid);
+                                BsZbTools.updateTable(updateDic, "T_BS", "depID", adjacentDepId);
                                 controller.setHintInfo("部室配置保存成功！");
                                 // The reload clears all checks, so the moved item is checked again
                                 // at liKey.
@@ -845,7 +845,7 @@ namespace AssessmentModule.BsZbManagement
             DirNode node = new DirNode("指标类型");
             tvZBLX.Nodes.Add(node);
 
-            AddChildNotes_2(node);
+            AddChildNodes_2(node);
         }
         private void treeView1_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
@@ -856,13 +856,13 @@ namespace AssessmentModule.BsZbManagement
             {
                 for (int i = 0; i < node.Nodes.Count; i++)
                 {
-                    AddChildNotes_2(node.Nodes[i]);
+                    AddChildNodes_2(node.Nodes[i]);
                 }
                 node.IsFirstExpand = false;
             }
         }
 
-        private void AddChildNotes_2(TreeNode node)
+        private void AddChildNodes_2(TreeNode node)
         {
             try
             {
@@ -881,39 +881,39 @@ namespace AssessmentModule.BsZbManagement
         /// </summary>
         private void bindtvZBLX()
         {
-            string kdxmSql=" select * from T_Zbkgl_BSKHXMB Where C_ActiveFlag='1' order by C_ProjectCode ";
-            DataTable dtKH =BsZbTools.exactSql(kdxmSql).Tables[0];
+            string khxmSql=" select * from T_Zbkgl_BSKHXMB Where C_ActiveFlag='1' order by C_ProjectCode ";
+            DataTable dtKH =BsZbTools.exactSql(khxmSql).Tables[0];
 
             string zblxSql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' order by C_ZBLXDM ";
             DataTable dtZBLX = BsZbTools.exactSql(zblxSql).Tables[0];
-            string sssFullPath="";      
+            string selectedPath="";      
             // Keeps the selected node's full path before the tree is cleared. A rebuilt node with
             // the same path gets its parent expanded, so the user's position stays open after a
             // refresh.
             if(tvZBLX.SelectedNode != null)
-                sssFullPath = tvZBLX.SelectedNode.FullPath;
+                selectedPath = tvZBLX.SelectedNode.FullPath;
             tvZBLX.Nodes.Clear();
             tvZBLX.SelectedNode = null;   //Mono 的 Clear 不清除选中节点
             for (int i = 0; i < dtKH.Rows.Count; i++)
             {
-                TreeNode n2 = new TreeNode();
-                n2.Tag = dtKH.Rows[i]["C_ProjectCode"].ToString();
-                n2.Text = dtKH.Rows[i]["C_ProjectName"].ToString();
-                n2.ToolTipText = dtKH.Rows[i]["C_ProjectCode"].ToString();
-                tvZBLX.Nodes.Add(n2);
+                TreeNode projectNode = new TreeNode();
+                projectNode.Tag = dtKH.Rows[i]["C_ProjectCode"].ToString();
+                projectNode.Text = dtKH.Rows[i]["C_ProjectName"].ToString();
+                projectNode.ToolTipText = dtKH.Rows[i]["C_ProjectCode"].ToString();
+                tvZBLX.Nodes.Add(projectNode);
                 // Root nodes have no parent, so a matching root expands itself.
-                if (n2.FullPath == sssFullPath)
+                if (projectNode.FullPath == selectedPath)
                 {
-                    if (n2.Parent!=null)
-                        n2.Parent.Expand();
+                    if (projectNode.Parent!=null)
+                        projectNode.Parent.Expand();
                     else
-                        n2.Expand();
+                        projectNode.Expand();
                 }
-                AddChildNotes(n2, dtZBLX, sssFullPath);
+                AddChildNodes(projectNode, dtZBLX, selectedPath);
             }
         }
 
-        private void AddChildNotes(TreeNode node, DataTable dt,string ss)
+        private void AddChildNodes(TreeNode node, DataTable dt,string selectedPath)
         {
             try
             {
@@ -929,19 +929,19 @@ namespace AssessmentModule.BsZbManagement
                     // builds that child's own subtree.
                     if (ZBLXDM.Length == nodeTag.Length+2 && ZBLXDM.StartsWith(nodeTag))
                     {
-                        TreeNode n2 = new TreeNode();
-                        n2.Tag = ZBLXDM;
-                        n2.Text = ZBLXMC;
-                        n2.ToolTipText = ZBLXDM;
-                        node.Nodes.Add(n2);
-                        if (n2.FullPath==ss)
+                        TreeNode childNode = new TreeNode();
+                        childNode.Tag = ZBLXDM;
+                        childNode.Text = ZBLXMC;
+                        childNode.ToolTipText = ZBLXDM;
+                        node.Nodes.Add(childNode);
+                        if (childNode.FullPath==selectedPath)
                         {
-                            if(n2.Parent!=null)
-                                n2.Parent.Expand();
+                            if(childNode.Parent!=null)
+                                childNode.Parent.Expand();
                             else
-                                n2.Expand();
+                                childNode.Expand();
                         }
-                        AddChildNotes(n2, dt, ss);
+                        AddChildNodes(childNode, dt, selectedPath);
                     }
                 }
             }
@@ -955,9 +955,9 @@ namespace AssessmentModule.BsZbManagement
         /// </summary>
         private void bindtvZBLX(TreeView tv)
         {
-            string sssFullPath = "";    
-            string kdxmSql = " select * from T_Zbkgl_BSKHXMB where C_ActiveFlag='1' order by C_ProjectCode ";
-            DataTable dtKH = BsZbTools.exactSql(kdxmSql).Tables[0];
+            string selectedPath = "";    
+            string khxmSql = " select * from T_Zbkgl_BSKHXMB where C_ActiveFlag='1' order by C_ProjectCode ";
+            DataTable dtKH = BsZbTools.exactSql(khxmSql).Tables[0];
 
             string zblxSql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' order by C_ZBLXDM ";
             DataTable dtZBLX = BsZbTools.exactSql(zblxSql).Tables[0];
@@ -965,24 +965,24 @@ namespace AssessmentModule.BsZbManagement
             // Same rule as in bindtvZBLX(): the selected path is captured before Clear, because
             // Clear drops the selection.
             if (tv.SelectedNode != null)
-                sssFullPath = tv.SelectedNode.FullPath;
+                selectedPath = tv.SelectedNode.FullPath;
             tv.Nodes.Clear();
             tv.SelectedNode = null;   //Mono 的 Clear 不清除选中节点
             for (int i = 0; i < dtKH.Rows.Count; i++)
             {
-                TreeNode n2 = new TreeNode();
-                n2.Tag = dtKH.Rows[i]["C_ProjectCode"].ToString();
-                n2.Text = dtKH.Rows[i]["C_ProjectName"].ToString();
-                n2.ToolTipText = dtKH.Rows[i]["C_ProjectCode"].ToString();
-                tv.Nodes.Add(n2);
-                if (n2.FullPath == sssFullPath)
+                TreeNode projectNode = new TreeNode();
+                projectNode.Tag = dtKH.Rows[i]["C_ProjectCode"].ToString();
+                projectNode.Text = dtKH.Rows[i]["C_ProjectName"].ToString();
+                projectNode.ToolTipText = dtKH.Rows[i]["C_ProjectCode"].ToString();
+                tv.Nodes.Add(projectNode);
+                if (projectNode.FullPath == selectedPath)
                 {
-                    if (n2.Parent != null)
-                        n2.Parent.Expand();
+                    if (projectNode.Parent != null)
+                        projectNode.Parent.Expand();
                     else
-                        n2.Expand();
+                        projectNode.Expand();
                 }
-                AddChildNotes(n2, dtZBLX, sssFullPath);
+                AddChildNodes(projectNode, dtZBLX, selectedPath);
             }
         }
         #endregion
@@ -993,23 +993,23 @@ namespace AssessmentModule.BsZbManagement
         private void initDeptlistView()
         {
             DataTable dtBM = BsZbTools.selectBm();
-            DataTable dtBm = BsZbTools.selectObjectBm();
+            DataTable dtObjectBm = BsZbTools.selectObjectBm();
             lvSource.Clear();
             for (int i = 0; i < dtBM.Rows.Count; i++)
             {
-                ListViewItem zbsList = new ListViewItem();
-                zbsList.Tag = dtBM.Rows[i]["DepId"].ToString();
-                zbsList.Text = dtBM.Rows[i]["DepName"].ToString();
-                lvSource.Items.Add(zbsList);
+                ListViewItem depItem = new ListViewItem();
+                depItem.Tag = dtBM.Rows[i]["DepId"].ToString();
+                depItem.Text = dtBM.Rows[i]["DepName"].ToString();
+                lvSource.Items.Add(depItem);
             }
 
             lvObject.Clear();
-            for (int i = 0; i < dtBm.Rows.Count; i++)
+            for (int i = 0; i < dtObjectBm.Rows.Count; i++)
             {
-                ListViewItem zbsList = new ListViewItem();
-                zbsList.Tag = dtBm.Rows[i]["DepId"].ToString();
-                zbsList.Text = dtBm.Rows[i]["DepName"].ToString();
-                lvObject.Items.Add(zbsList);
+                ListViewItem depItem = new ListViewItem();
+                depItem.Tag = dtObjectBm.Rows[i]["DepId"].ToString();
+                depItem.Text = dtObjectBm.Rows[i]["DepName"].ToString();
+                lvObject.Items.Add(depItem);
             }
         }
 
@@ -1019,19 +1019,17 @@ namespace AssessmentModule.BsZbManagement
             // indicator type, not a single branch.
             string zbsid = "";
 
-            string kdxmSql = " select * from T_Zbkgl_BSKHXMB where C_ActiveFlag='1' order by C_ProjectCode ";
-            DataTable dtKH = BsZbTools.exactSql(kdxmSql).Tables[0];
             bindtvZBLX(tvKHXM);
             if (tvKHXM.SelectedNode != null)
                 zbsid = tvKHXM.SelectedNode.Tag.ToString();
           
 
-            string temp = "";
+            string sqlWhere = "";
             if (!zbsid.Equals(""))
-                temp = " and C_ZBLXDM like '" + SqlText(zbsid) + "%' ";              
+                sqlWhere = " and C_ZBLXDM like '" + SqlText(zbsid) + "%' ";              
             // This same query also feeds the combo box below, so grid and combo box show the same
             // set of types.
-            string zblxSql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' " + temp + "order by C_ZBLXDM ";
+            string zblxSql = " select * from T_Zbkgl_BSZBLXWH Where C_ActiveFlag='1' " + sqlWhere + "order by C_ZBLXDM ";
             dsZBLX = BsZbTools.exactSql(zblxSql);            
             this.dgvBSZBLX.DataSource = dsZBLX.Tables[0];
             dsZBLX.Tables[0].TableName = "T_Zbkgl_BSZBLXWH";
