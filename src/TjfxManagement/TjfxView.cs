@@ -205,15 +205,15 @@ namespace AssessmentModule.TjfxManagement
             }
             strsql = " select * from T_KHGL_KHMBJLB  where C_MbId='" + EscapeSql(Bszbpf.Tables[0].Rows[0]["C_MbId"].ToString()) + "'";
             DataSet zlpf = ManageDataService.BsmbTools.exactSql(strsql);
-            string his = zlpf.Tables[0].Rows[0]["C_MbValue"].ToString();
-            if (his != "")
+            string mbValue = zlpf.Tables[0].Rows[0]["C_MbValue"].ToString();
+            if (mbValue != "")
             {
                 // Adds a "total" row to the bound table: the stored template score goes in column
                 // index 10 and the label "总分" in column index 16, with every other cell empty or
                 // null. Rows.Add maps array items to columns by position, so this only lines up
                 // while V_Bszbpf keeps its current column order and has at least 30 columns.
-                string[] hj = { "", "", "", "", "", null, null, null, null, null, his, null, null, null, null, null, "总分", null, null, null, null, null, null, null, null, null, null, null, null, null };
-                Bszbpf.Tables[0].Rows.Add(hj);
+                string[] totalRow = { "", "", "", "", "", null, null, null, null, null, mbValue, null, null, null, null, null, "总分", null, null, null, null, null, null, null, null, null, null, null, null, null };
+                Bszbpf.Tables[0].Rows.Add(totalRow);
             }
             this.部室月考核结果.DataSource = Bszbpf.Tables[0];
             // The merge-column list grows by one entry on every click, because the name is added
@@ -257,22 +257,22 @@ namespace AssessmentModule.TjfxManagement
                 Chart1.Height = 350;
                 Chart1.BackColor = Color.Azure;
 
-                Series srie = new Series("Series1");
-                srie.ChartType = SeriesChartType.Spline;
-                srie.Color = Color.Green;
-                srie.BorderWidth = 1;
-                srie.ShadowOffset = 1;
-                srie.IsVisibleInLegend = false;
-                srie.IsValueShownAsLabel = true;
-                srie.MarkerStyle = MarkerStyle.Diamond;
-                srie.MarkerSize = 8;
+                Series series = new Series("Series1");
+                series.ChartType = SeriesChartType.Spline;
+                series.Color = Color.Green;
+                series.BorderWidth = 1;
+                series.ShadowOffset = 1;
+                series.IsVisibleInLegend = false;
+                series.IsValueShownAsLabel = true;
+                series.MarkerStyle = MarkerStyle.Diamond;
+                series.MarkerSize = 8;
 
                 foreach (DataRow dr in zbDs.Tables[0].Rows)
                 {
-                    srie.Points.AddXY(dr["C_Year"].ToString() + "-" + dr["C_Month"].ToString(), dr["C_MbValue"].ToString());
+                    series.Points.AddXY(dr["C_Year"].ToString() + "-" + dr["C_Month"].ToString(), dr["C_MbValue"].ToString());
                 }
 
-                Chart1.Series.Add(srie);
+                Chart1.Series.Add(series);
             }
             catch (Exception ex)
             {
@@ -363,11 +363,10 @@ namespace AssessmentModule.TjfxManagement
                 string year = this.dtpStart.Value.Year.ToString();
                 string month = this.dtpStart.Value.Month.ToString();
                 string zblx = this.cmbZBLX.SelectedValue.ToString();
-                // Despite its name, bm holds the selected indicator code, which is matched against
-                // C_ZBDM.
-                string bm = this.cmbZB.SelectedValue.ToString();
+                // zbdm holds the selected indicator code, which is matched against C_ZBDM.
+                string zbdm = this.cmbZB.SelectedValue.ToString();
                 string strsql;
-                strsql = " select distinct * from V_Bszbpf  where  C_KHZQ='" + EscapeSql(khlx) + "' and C_Year='" + year + "' and C_Month='" + month + "' and C_ZBLXDM='" + EscapeSql(zblx) + "' and C_ZBDM='" + EscapeSql(bm) + "' order by C_KHFZ desc ";
+                strsql = " select distinct * from V_Bszbpf  where  C_KHZQ='" + EscapeSql(khlx) + "' and C_Year='" + year + "' and C_Month='" + month + "' and C_ZBLXDM='" + EscapeSql(zblx) + "' and C_ZBDM='" + EscapeSql(zbdm) + "' order by C_KHFZ desc ";
                 dsICZb = ManageDataService.BsmbTools.exactSql(strsql);
                 this.指标成绩数据表.DataSource =dsICZb.Tables[0];
             }
