@@ -124,14 +124,14 @@ namespace AssessmentModule.DocUpManagement
                         fileName = words[words.Length - 1];
                     }
                     //上传文件名验证开始
-                    string depName1 = depName.Replace("(", "\\(");
-                    depName1 = depName1.Replace(")", "\\)");
+                    string depNamePattern = depName.Replace("(", "\\(");
+                    depNamePattern = depNamePattern.Replace(")", "\\)");
                     // Pads the month to two digits, so March gives "03" and the required prefix
                     // reads "2024年03月" followed by the department name.
                     string monthValue = dtpWdsj.Value.Month.ToString().Length == 2 ? dtpWdsj.Value.Month.ToString() : "0" + dtpWdsj.Value.Month.ToString();
                     // The pattern is anchored only at the start, so any text may follow the
                     // department name.
-                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("^" + dtpWdsj.Value.Year.ToString() + "[年]" + monthValue + "[月]" + depName1);
+                    System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("^" + dtpWdsj.Value.Year.ToString() + "[年]" + monthValue + "[月]" + depNamePattern);
                     if (reg.IsMatch(fileName))
                     {
                         int k;
@@ -150,7 +150,7 @@ namespace AssessmentModule.DocUpManagement
                                     bool fsign = deleteFTPFile(fileName);
                                     if (fsign)
                                     {
-                                        int del_result = deleteFileName(fileName);
+                                        deleteFileName(fileName);
                                         uploadFileFlag = upLoadFile(fileNamePath);
                                     }
                                 }
@@ -251,7 +251,6 @@ namespace AssessmentModule.DocUpManagement
             // the given remote name.
             FileInfo fileInf = new FileInfo(FilePath);
             FtpWebRequest reqFTP = null;
-            string filename = string.Empty;
             reqFTP = (FtpWebRequest)WebRequest.Create(new Uri(ftpURI + "/" + FileName));
             reqFTP.Credentials = new NetworkCredential(ftpUser, ftpPwd);
             // KeepAlive is false, so the control connection is closed after this request.
@@ -317,7 +316,7 @@ namespace AssessmentModule.DocUpManagement
                 bool b = deleteFTPFile(fileName);
                 if (b)
                 {
-                    int del_result = deleteFileName(fileName);
+                    deleteFileName(fileName);
                     MessageBox.Show(fileName+"已成功删除！");
                 }
                 查询模板数据();
@@ -361,7 +360,6 @@ namespace AssessmentModule.DocUpManagement
                 reqFTP.Method = WebRequestMethods.Ftp.DownloadFile;
                 response = (FtpWebResponse)reqFTP.GetResponse();
                 responseStream = response.GetResponseStream();
-                long cl = response.ContentLength;
                 int bufferSize = 2048;
                 byte[] buffer = new byte[bufferSize];
                 int readCount;
@@ -431,8 +429,8 @@ namespace AssessmentModule.DocUpManagement
                 // Computes the first day of the next month, then adds two days: three days after the
                 // month's last day. For a picker value of 2024-03-15 this gives 2024-04-01, then
                 // 2024-04-03; deletion is refused after that date.
-                DateTime date1 = dtpWdsj.Value.Date.AddDays(1 - dtpWdsj.Value.Date.Day).AddMonths(1).AddDays(2);
-                if (DateTime.Now.Date > date1) {
+                DateTime deadline = dtpWdsj.Value.Date.AddDays(1 - dtpWdsj.Value.Date.Day).AddMonths(1).AddDays(2);
+                if (DateTime.Now.Date > deadline) {
                     MessageBox.Show("当前考核月之前的文件，禁止删除！", "警告", MessageBoxButtons.OK);
                     return false;
                 }
@@ -480,7 +478,6 @@ namespace AssessmentModule.DocUpManagement
                 reqFTP.KeepAlive = false;
                 reqFTP.Method = WebRequestMethods.Ftp.DeleteFile;//执行命令删除指定文件
                 response = (FtpWebResponse)reqFTP.GetResponse();
-                long size = response.ContentLength;
                 ftpStream = response.GetResponseStream();
                 sr = new StreamReader(ftpStream);
                 string result = String.Empty;
