@@ -26,7 +26,7 @@ namespace AssessmentModule.BsJxMbManagement
             string sql = "";
             DataSet dsZb;
             DataSet dsZb1;
-            DataSet dsZb2;
+            DataSet dsMb;
 
 
             DataSet dsObj= new DataSet();
@@ -36,7 +36,7 @@ namespace AssessmentModule.BsJxMbManagement
             // The scorecard header row gives department name, month and control flag; outputData
             // reads only its first row, so the scorecard must exist.
             sql = " select * from T_KHGL_KHMBJLB where C_MbId='" + SqlText(mbid) + "'";
-            dsZb2 = BsmbTools.exactSql(sql);
+            dsMb = BsmbTools.exactSql(sql);
 
             sql = " select * from T_KHGL_KHZBLXJLB where len(C_ZBLXDM)=2 and C_MbId='" + SqlText(mbid) + "'";
             dsZb = BsmbTools.exactSql(sql);
@@ -79,7 +79,7 @@ namespace AssessmentModule.BsJxMbManagement
             // dsObj here is the indicator table of the last sub-type read in the loop that has
             // indicators, or an empty DataSet when there were none; outputData reads its first row
             // for the submission date.
-            outputData(fallArray, dsZb2,dsObj);
+            outputData(fallArray, dsMb,dsObj);
         }
          /// <summary>
          /// Maps a code 0-255 to one character through ASCII; codes above 127 are outside ASCII and
@@ -110,7 +110,7 @@ namespace AssessmentModule.BsJxMbManagement
              if (character.Length == 1)
              {
                  System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
-                 int intAsciiCode = (int)asciiEncoding.GetBytes(character)[0];
+                 int intAsciiCode = asciiEncoding.GetBytes(character)[0];
                  return (intAsciiCode);
              }
              else
@@ -610,7 +610,6 @@ namespace AssessmentModule.BsJxMbManagement
              int mergeline = 0;
              int mergeCol = 0;
              int mergeCol_std = 0;
-             int f1 = 0;
              string normName = "";
              string standard = mbmc;
           
@@ -661,7 +660,6 @@ namespace AssessmentModule.BsJxMbManagement
                  fe.addData(mergeCol_std + 2, 1, standard, "A" + (mergeCol_std + 2).ToString(), "A" + (mergeCol+1).ToString(), "", "center", "center");
                  fe.setbold(false);
                  mergeCol_std = mergeCol;
-                 f1++;
              }
              fe.SetBorder3("A1", "H" + (mergeCol+1));
 
@@ -676,7 +674,6 @@ namespace AssessmentModule.BsJxMbManagement
          /// </summary>
          public static  void prepareData(string mbid, string MBMC)
          {
-             string  Mbn = MBMC;
              string sql = "";
              DataSet dsZb;
              DataSet dsZb1;
@@ -729,7 +726,7 @@ namespace AssessmentModule.BsJxMbManagement
                 }
                 fallArray.Add(fObj);
             }
-            outputData(fallArray, Mbn);
+            outputData(fallArray, MBMC);
          }
         
     }
