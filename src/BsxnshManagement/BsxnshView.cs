@@ -96,9 +96,9 @@ namespace AssessmentModule.BsxnshManagement
             cmbBs.ComboBox.SelectedValue = depId;
             
             //绩效类型
-            string strBs1 = " select * from T_Zbkgl_KHLXB ";
-            DataSet ds1 = BsmbTools.exactSql(strBs1);
-            cmbKhzq.ComboBox.DataSource = ds1.Tables[0];
+            string strKhlx = " select * from T_Zbkgl_KHLXB ";
+            DataSet dsKhlx = BsmbTools.exactSql(strKhlx);
+            cmbKhzq.ComboBox.DataSource = dsKhlx.Tables[0];
             cmbKhzq.ComboBox.DisplayMember = "C_KHLXMC";
             cmbKhzq.ComboBox.ValueMember = "C_LXID";
 

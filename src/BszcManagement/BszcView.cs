@@ -309,7 +309,7 @@ namespace AssessmentModule.BszcManagement
                 DataSet dsGy = BsmbTools.exactSql(sql);
                 if (dsBs.Tables[0].Rows.Count > 0)
                 {
-                    Double vLxsjdf = 0;
+                    Double vBsdf = 0;
                     string vBzzf = dsBs.Tables[0].Rows[0]["Bzzf"].ToString();//标准总分
                     string vBzdf = dsBs.Tables[0].Rows[0]["Bzdf"].ToString();//标准得分
                     string vLxsjzf = dsBs.Tables[0].Rows[0]["Lxsjzf"].ToString();//实际总分
@@ -317,14 +317,14 @@ namespace AssessmentModule.BszcManagement
                     // A SUM over no rows gives an empty value, which is treated as 0. For example,
                     // 80.5 plus a shared score of 10 gives a department score of 90.5.
                     if (vlxsjdf != "")
-                        vLxsjdf = Convert.ToDouble(vlxsjdf);
+                        vBsdf = Convert.ToDouble(vlxsjdf);
                     //最终部室得分
                     LblScoreInfo.Text = "标准分：" + vBzzf + " 标准得分：" + vBzdf + " 实际分：" + vLxsjzf + " 实际得分：" + vlxsjdf;
                     if (dsGy.Tables[0].Rows.Count > 0)
                     {
                         string vlxsjdfGy = dsGy.Tables[0].Rows[0]["Lxsjdf"].ToString();
-                        if (vlxsjdfGy != "") vLxsjdf += Convert.ToDouble(vlxsjdfGy);
-                        LblScoreInfo.Text = LblScoreInfo.Text + " 共有类得分：" + vlxsjdfGy + " 部室得分：" + vLxsjdf.ToString();
+                        if (vlxsjdfGy != "") vBsdf += Convert.ToDouble(vlxsjdfGy);
+                        LblScoreInfo.Text = LblScoreInfo.Text + " 共有类得分：" + vlxsjdfGy + " 部室得分：" + vBsdf.ToString();
                     }
                 }
             }
