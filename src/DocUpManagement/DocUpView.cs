@@ -480,8 +480,7 @@ namespace AssessmentModule.DocUpManagement
                 response = (FtpWebResponse)reqFTP.GetResponse();
                 ftpStream = response.GetResponseStream();
                 sr = new StreamReader(ftpStream);
-                string result = String.Empty;
-                result = sr.ReadToEnd();
+                sr.ReadToEnd();
                 sr.Close();
                 ftpStream.Close();
                 response.Close();
